@@ -1,0 +1,9 @@
+namespace DevExpress.Maui.Scheduler {
+	/// <summary>
+	/// EveryWeekday restricts a daily recurrence to weekdays.
+	/// </summary>
+	public enum DailyRecurrenceType {
+		EveryDay,
+		EveryWeekday
+	}
+}

@@ -1,0 +1,10 @@
+namespace DevExpress.Maui.Scheduler {
+	/// <summary>
+	/// Where a mapping converter is applied in the data path.
+	/// </summary>
+	public enum MappingConversionBehavior {
+		BetweenFieldAndMapping,
+		BetweenMappingAndProperty,
+		InPlaceOfMapping
+	}
+}
