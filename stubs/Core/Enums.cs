@@ -6,6 +6,7 @@ namespace DevExpress.Maui.Core {
     public enum DXButtonType { Filled, Outlined, Text, ToolButton, Accent }
     public enum DataSortOrder { None, Ascending, Descending }
     public enum DataSortMode { Default, Value, DisplayText, Custom }
+    public enum DataGroupInterval { Default, Value, Date, DisplayText, Alphabetical }
 
     public class DXTapEventArgs : EventArgs {
         public DXTapEventArgs() { }
