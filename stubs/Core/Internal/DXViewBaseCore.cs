@@ -2,6 +2,7 @@
 // calls the view's MeasureCore/ArrangeCore, with a deferred-constructor lifecycle, appearance and theme hooks.
 using System;
 using System.Linq;
+using DevExpress.Maui;
 using DevExpress.Maui.Mvvm;
 using Microsoft.Maui;
 using Microsoft.Maui.Controls;

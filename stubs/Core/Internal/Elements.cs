@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Specialized;
 using System.Windows.Input;
+using DevExpress.Maui;
 using DevExpress.Maui.Mvvm;
 using Microsoft.Maui;
 using Microsoft.Maui.Controls;

@@ -1,11 +1,12 @@
-// Stands in for the vendor's Core assembly: the observable collection with range operations and item added/removed events.
+// Stands in for the vendor's Core assembly: the observable collection with range operations and item added/removed events
+// (in the namespace every caller sees without a using: the parent of the scheduler and tree view namespaces).
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Collections.Specialized;
 using System.Linq;
 
-namespace DevExpress.Maui.Mvvm {
+namespace DevExpress.Maui {
     public class DXItemsEventArgs<T> : EventArgs {
         public DXItemsEventArgs(IList<T> items, int startingIndex) {
             Items = items;

@@ -1,7 +1,8 @@
-// Stands in for the vendor's Core assembly: a re-entrancy counter that callers use to suppress nested updates.
+// Stands in for the vendor's Core assembly: a re-entrancy counter that callers use to suppress nested updates (in the
+// parent namespace of the scheduler and tree view, which their files see without a using).
 using System;
 
-namespace DevExpress.Maui.Core.Internal {
+namespace DevExpress.Maui {
     public class Locker {
         int lockCount;
         public bool IsLocked => lockCount > 0;
