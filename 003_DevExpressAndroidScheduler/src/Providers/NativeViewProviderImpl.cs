@@ -27,7 +27,7 @@ namespace DevExpress.Android.Scheduler.Providers {
 				// The field read returns a local reference that GetObject takes over and releases;
 				// a null field gives a zero handle and a null result despite the non-null
 				// assertion.
-				return global::Java.Lang.Object.GetObject<global::DevExpress.Android.Scheduler.Helpers.HashSetQueue> (this._members.InstanceFields.GetObjectValue ("viewCache.Lcom/devexpress/scheduler/helpers/HashSetQueue;", this).Handle, JniHandleOwnership.TransferLocalRef)!;
+				return global::Java.Lang.Object.GetObject<global::DevExpress.Android.Scheduler.Helpers.HashSetQueue> (_members.InstanceFields.GetObjectValue ("viewCache.Lcom/devexpress/scheduler/helpers/HashSetQueue;", this).Handle, JniHandleOwnership.TransferLocalRef)!;
 			}
 			set {
 				// A null value becomes a zero handle, which stores null in the Java field.

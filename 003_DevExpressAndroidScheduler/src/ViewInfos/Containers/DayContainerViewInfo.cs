@@ -5,7 +5,7 @@ using Java.Interop;
 namespace DevExpress.Android.Scheduler.ViewInfos.Containers {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.devexpress.scheduler.viewInfos.containers']/class[@name='DayContainerViewInfo']"
 	[global::Android.Runtime.Register ("com/devexpress/scheduler/viewInfos/containers/DayContainerViewInfo", DoNotGenerateAcw=true)]
-	public class DayContainerViewInfo : global::DevExpress.Android.Scheduler.ViewInfos.Containers.Recyclable {
+	public class DayContainerViewInfo : global::DevExpress.Android.Scheduler.ViewInfos.Recyclable {
 		/// <summary>
 		/// Peer metadata for the Java class. The name must match the Register attribute above, or
 		/// method lookups resolve against the wrong class.
@@ -52,7 +52,7 @@ namespace DevExpress.Android.Scheduler.ViewInfos.Containers {
 
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.devexpress.scheduler.viewInfos.containers']/class[@name='DayContainerViewInfo']/constructor[@name='DayContainerViewInfo' and count(parameter)=0]"
 		[global::Android.Runtime.Register (".ctor", "()V", "")]
-		public DayContainerViewInfo () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe DayContainerViewInfo () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// A Java-side construction may already have attached a handle before this body runs.
 			// Returning here keeps a second Java object from being created for the same managed

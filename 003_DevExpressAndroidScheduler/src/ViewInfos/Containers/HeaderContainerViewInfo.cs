@@ -9,7 +9,7 @@ namespace DevExpress.Android.Scheduler.ViewInfos.Containers {
 	/// </summary>
 	[global::Android.Runtime.Register ("com/devexpress/scheduler/viewInfos/containers/HeaderContainerViewInfo", DoNotGenerateAcw=true)]
 	[global::Java.Interop.JavaTypeParameters (new string [] {"T extends com.devexpress.scheduler.viewInfos.headers.HeaderViewInfo"})]
-	public abstract class HeaderContainerViewInfo : global::DevExpress.Android.Scheduler.ViewInfos.Containers.ItemContainerViewInfo {
+	public abstract class HeaderContainerViewInfo : global::DevExpress.Android.Scheduler.ViewInfos.ItemContainerViewInfo {
 
 		// Lazily cached delegates for the Java-to-managed getTimeRulerWidth and setTimeRulerWidth
 		// callbacks.

@@ -8,7 +8,7 @@ namespace DevExpress.Android.Scheduler.ViewInfos.Containers {
 	/// instead of inheriting the header one.
 	/// </summary>
 	[global::Android.Runtime.Register ("com/devexpress/scheduler/viewInfos/containers/TimeRulerCellContainerViewInfo", DoNotGenerateAcw=true)]
-	public class TimeRulerCellContainerViewInfo : global::DevExpress.Android.Scheduler.ViewInfos.Containers.ScrollableItemContainerViewInfo {
+	public class TimeRulerCellContainerViewInfo : global::DevExpress.Android.Scheduler.ViewInfos.ScrollableItemContainerViewInfo {
 
 		/// <summary>
 		/// Cached delegates for the Java-side width getter and setter, built on first use.

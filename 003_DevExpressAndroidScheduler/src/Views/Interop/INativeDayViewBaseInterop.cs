@@ -7,7 +7,7 @@ namespace DevExpress.Android.Scheduler.Views.Interop {
 	/// Callbacks from the native day view; the Register type name must match the Java interface.
 	/// </summary>
 	[Register("com/devexpress/scheduler/views/interop/NativeDayViewBaseInterop", "", "DevExpress.Android.Scheduler.Views.Interop.INativeDayViewBaseInteropInvoker")]
-	public interface INativeDayViewBaseInterop : global::Android.Runtime.IJavaObject {
+	public interface INativeDayViewBaseInterop : global::DevExpress.Android.Scheduler.Views.Interop.INativeIdleProvider, global::DevExpress.Android.Scheduler.Views.Interop.INativeGestureListener {
 
 		/// <summary>
 		/// The "(D)V" signature means the index arrives as a double, so it may hold a fractional

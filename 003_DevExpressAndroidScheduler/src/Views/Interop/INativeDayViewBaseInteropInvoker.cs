@@ -70,6 +70,30 @@ namespace DevExpress.Android.Scheduler.Views.Interop {
 			return JNIEnv.ToLocalJniHandle (global::Java.Lang.Object.GetObject<global::DevExpress.Android.Scheduler.Views.Interop.INativeDayViewBaseInterop> (jnienv, native__this, JniHandleOwnership.DoNotTransfer).RequestContainers (p0));
 		}
 
+		// The Java interface extends NativeIdleProvider and NativeGestureListener, so a Java
+		// implementation wrapped here also answers these calls.
+		public unsafe void Idle ()
+		{
+			_members_com_devexpress_scheduler_views_interop_NativeDayViewBaseInterop.InstanceMethods.InvokeAbstractVoidMethod ("idle.()V", this, null);
+		}
+
+		public unsafe void Tap (global::DevExpress.Android.Scheduler.Views.Hittesting.SchedulerHitInfo p0) => InvokeGesture ("tap.(Lcom/devexpress/scheduler/views/hittesting/SchedulerHitInfo;)V", p0);
+
+		public unsafe void DoubleTap (global::DevExpress.Android.Scheduler.Views.Hittesting.SchedulerHitInfo p0) => InvokeGesture ("doubleTap.(Lcom/devexpress/scheduler/views/hittesting/SchedulerHitInfo;)V", p0);
+
+		public unsafe void LongPress (global::DevExpress.Android.Scheduler.Views.Hittesting.SchedulerHitInfo p0) => InvokeGesture ("longPress.(Lcom/devexpress/scheduler/views/hittesting/SchedulerHitInfo;)V", p0);
+
+		unsafe void InvokeGesture (string __id, global::DevExpress.Android.Scheduler.Views.Hittesting.SchedulerHitInfo p0)
+		{
+			try {
+				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+				__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+				_members_com_devexpress_scheduler_views_interop_NativeDayViewBaseInterop.InstanceMethods.InvokeAbstractVoidMethod (__id, this, __args);
+			} finally {
+				global::System.GC.KeepAlive (p0);
+			}
+		}
+
 		public unsafe void DayViewTopRowIndexChanged (double p0)
 		{
 			const string __id = "dayViewTopRowIndexChanged.(D)V";

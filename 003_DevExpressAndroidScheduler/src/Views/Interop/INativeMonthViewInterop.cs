@@ -8,7 +8,7 @@ namespace DevExpress.Android.Scheduler.Views.Interop {
 	/// Callbacks from the native month view; the Register type name must match the Java interface.
 	/// </summary>
 	[Register("com/devexpress/scheduler/views/interop/NativeMonthViewInterop", "", "DevExpress.Android.Scheduler.Views.Interop.INativeMonthViewInteropInvoker")]
-	public interface INativeMonthViewInterop : global::Android.Runtime.IJavaObject {
+	public interface INativeMonthViewInterop : global::DevExpress.Android.Scheduler.Views.Interop.INativeIdleProvider, global::DevExpress.Android.Scheduler.Views.Interop.INativeGestureListener {
 
 		[Register ("requestReset", "()V", "GetRequestResetHandler:DevExpress.Android.Scheduler.Views.Interop.INativeMonthViewInteropInvoker, GarleDor.a")]
 		void RequestReset ();

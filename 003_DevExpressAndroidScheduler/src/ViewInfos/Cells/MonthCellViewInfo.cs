@@ -1,0 +1,37 @@
+using System;
+using Android.Runtime;
+using Java.Interop;
+
+namespace DevExpress.Android.Scheduler.ViewInfos.Cells {
+	// Metadata.xml XPath class reference: path="/api/package[@name='com.devexpress.scheduler.viewInfos.cells']/class[@name='MonthCellViewInfo']"
+	[global::Android.Runtime.Register ("com/devexpress/scheduler/viewInfos/cells/MonthCellViewInfo", DoNotGenerateAcw=true)]
+	public class MonthCellViewInfo : global::DevExpress.Android.Scheduler.ViewInfos.Cells.DayNumberCellViewInfo {
+		static readonly JniPeerMembers _members = new XAPeerMembers ("com/devexpress/scheduler/viewInfos/cells/MonthCellViewInfo", typeof (MonthCellViewInfo));
+
+		internal static new IntPtr class_ref {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
+		[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Never)]
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
+		[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Never)]
+		protected override IntPtr ThresholdClass {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
+		[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Never)]
+		protected override global::System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+
+		// Wraps an existing Java object; the transfer value decides whether this wrapper takes
+		// over the reference.
+		protected MonthCellViewInfo (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+	}
+}
