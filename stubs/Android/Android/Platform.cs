@@ -92,10 +92,20 @@ namespace Android.Graphics
 		internal Rect (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
 
+	public enum TypefaceStyle { Normal = 0, Bold = 1, Italic = 2, BoldItalic = 3 }
+
 	[Register ("android/graphics/Typeface", DoNotGenerateAcw = true)]
 	public class Typeface : Java.Lang.Object
 	{
 		protected Typeface (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+
+		/// <summary>A typeface object that remembers the family and style it was made from (CreatedBy).</summary>
+		public static Typeface Create (string familyName, TypefaceStyle style)
+		{
+			var i = JavaSide.New ("android/graphics/Typeface");
+			i.CreatedBy = new JavaCall ("android/graphics/Typeface", "create.(Ljava/lang/String;I)Landroid/graphics/Typeface;", null, new object [] { JavaSide.ToJava (familyName), (int) style });
+			return i.As<Typeface> ();
+		}
 	}
 }
 

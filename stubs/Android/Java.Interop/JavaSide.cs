@@ -30,8 +30,29 @@ namespace Java.Interop
 		public JavaCall CreatedBy { get; internal set; }
 		/// <summary>Content of strings, boxed numbers, arrays (primitive arrays or JavaInstance[]), lists (List&lt;object&gt;) and maps.</summary>
 		public object Value { get; internal set; }
-		/// <summary>The managed peer bound to the object, if any.</summary>
-		public IJavaPeerable Peer { get; internal set; }
+		readonly List<IJavaPeerable> peers = new List<IJavaPeerable> ();
+
+		/// <summary>The managed peer bound first to the object, if any (wrappers made later may add more).</summary>
+		public IJavaPeerable Peer {
+			get { lock (peers) return peers.FirstOrDefault (); }
+		}
+
+		internal IJavaPeerable PeerOfType (Type type)
+		{
+			lock (peers) return peers.FirstOrDefault (type.IsInstanceOfType);
+		}
+
+		internal void AddPeer (IJavaPeerable peer)
+		{
+			lock (peers)
+				if (!peers.Contains (peer))
+					peers.Add (peer);
+		}
+
+		internal void RemovePeer (IJavaPeerable peer)
+		{
+			lock (peers) peers.Remove (peer);
+		}
 		/// <summary>Field values by encoded field id ("density.F"); objects are JavaInstance.</summary>
 		public IDictionary<string, object> Fields { get; } = new Dictionary<string, object> ();
 
@@ -72,7 +93,7 @@ namespace Java.Interop
 			return false;
 		}
 
-		public override string ToString () => $"{ClassName}@{Handle:x}";
+		public override string ToString () => Value is string || (Value != null && Value.GetType ().IsPrimitive) ? $"{ClassName}@{Handle:x}({Value})" : $"{ClassName}@{Handle:x}";
 	}
 
 	/// <summary>One call that reached the Java side: a method, a constructor or a static factory.</summary>
@@ -106,7 +127,7 @@ namespace Java.Interop
 
 		internal bool Matches (string member) => Member == member || Name == member;
 
-		public override string ToString () => $"{DeclaringClass}.{Member}({string.Join (", ", Arguments)})";
+		public override string ToString () => $"{DeclaringClass}.{Member}({string.Join (", ", Arguments.Select (a => a ?? "null"))})";
 	}
 
 	/// <summary>The in-memory Java side: the handle table, static calls and fields, configured results.</summary>
@@ -174,16 +195,12 @@ namespace Java.Interop
 
 		internal static void Bind (IntPtr handle, IJavaPeerable peer)
 		{
-			var i = Get (handle);
-			if (i != null)
-				i.Peer = peer;
+			Get (handle)?.AddPeer (peer);
 		}
 
 		internal static void Unbind (IntPtr handle, IJavaPeerable peer)
 		{
-			var i = Get (handle);
-			if (i != null && ReferenceEquals (i.Peer, peer))
-				i.Peer = null;
+			Get (handle)?.RemovePeer (peer);
 		}
 
 		// ---- calls -------------------------------------------------------------------------
@@ -414,6 +431,12 @@ namespace Java.Interop
 					r.SetValue (FromJava (items [k], et), k);
 				return r;
 			}
+			if (type.IsGenericType && type.IsInterface && type.GetGenericArguments ().Length == 1 && typeof (JavaList<>).MakeGenericType (type.GetGenericArguments ()).IsAssignableTo (type))
+				return Activator.CreateInstance (typeof (JavaList<>).MakeGenericType (type.GetGenericArguments ()), i.Handle, JniHandleOwnership.DoNotTransfer);
+			if (type == typeof (IList) || type == typeof (ICollection) || type == typeof (IEnumerable))
+				return new JavaList (i.Handle, JniHandleOwnership.DoNotTransfer);
+			if (type == typeof (IDictionary))
+				return new JavaDictionary (i.Handle, JniHandleOwnership.DoNotTransfer);
 			if (type == typeof (object) && (i.Value is string || (i.Value != null && i.Value.GetType ().IsPrimitive)))
 				return i.Value;
 			if (typeof (IJavaObject).IsAssignableFrom (type) || type == typeof (object))
@@ -436,13 +459,11 @@ namespace Java.Interop
 		{
 			if (i == null)
 				return null;
-			if (i.Peer != null && requested.IsInstanceOfType (i.Peer))
-				return (IJavaObject) i.Peer;
+			if (i.PeerOfType (requested) is IJavaObject bound)
+				return bound;
 			var type = TypeManager.GetPeerType (i.ClassName, requested);
-			var peer = (IJavaObject) Activator.CreateInstance (type, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic,
+			return (IJavaObject) Activator.CreateInstance (type, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic,
 				null, new object [] { i.Handle, JniHandleOwnership.DoNotTransfer }, null);
-			i.Peer = (IJavaPeerable) peer;
-			return peer;
 		}
 	}
 }
