@@ -50,12 +50,20 @@ namespace MauiHost
             var mauiApp = createMauiApp();
             var services = mauiApp.Services;
             var application = (Application)services.GetRequiredService<IApplication>();
-            var context = new MauiContext(services);
+            var context = new MauiContext(new HostServices(services));
             // Pages find the app's services through the handler's MauiContext (ShellContent makes
             // its page with them), so the app and its window get a handler holding only that.
             application.Handler = new ContextHandler(context);
             var window = (Window)((IApplication)application).CreateWindow(new ActivationState(context));
             window.Handler = new ContextHandler(context);
+            // Each page gets a handler once it is in the window: MAUI then counts it as shown on
+            // the platform, so its dialogs are presented (Dialogs.cs) instead of waiting.
+            void Enable(Element element)
+            {
+                if (element is Page page && page.Handler == null)
+                    page.Handler = new ContextHandler(context);
+            }
+            window.DescendantAdded += (s, e) => Enable(e.Element);
             var hosted = new HostedApp(loop, mauiApp, application, window);
 
             Shell hooked = null;
@@ -67,6 +75,7 @@ namespace MauiHost
                     hooked.PropertyChanged -= OnShellChanged;
                 }
                 hooked = window.Page as Shell;
+                Enable(window.Page);
                 log?.WriteLine($"[window] {window.Page?.GetType().Name ?? "(no page)"}");
                 if (hooked != null)
                 {
@@ -132,13 +141,19 @@ namespace MauiHost
     }
 
     /// <summary>A handler without a platform view: it only carries the MauiContext.</summary>
-    internal sealed class ContextHandler : IElementHandler
+    internal sealed class ContextHandler : IViewHandler
     {
         public ContextHandler(IMauiContext context) => MauiContext = context;
 
         public IMauiContext MauiContext { get; private set; }
         public object PlatformView => null;
         public IElement VirtualView { get; private set; }
+        IView IViewHandler.VirtualView => VirtualView as IView;
+        public bool HasContainer { get; set; }
+        public object ContainerView => null;
+
+        public Microsoft.Maui.Graphics.Size GetDesiredSize(double widthConstraint, double heightConstraint) => Microsoft.Maui.Graphics.Size.Zero;
+        public void PlatformArrange(Microsoft.Maui.Graphics.Rect frame) { }
 
         public void SetMauiContext(IMauiContext mauiContext) => MauiContext = mauiContext;
         public void SetVirtualView(IElement view) => VirtualView = view;
