@@ -38,6 +38,8 @@ namespace Android.Views
 	public abstract class ViewGroup : View
 	{
 		protected ViewGroup (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+
+		public ViewGroup (Context context) : base (context) { }
 	}
 
 	[Register ("android/view/MotionEvent", DoNotGenerateAcw = true)]
