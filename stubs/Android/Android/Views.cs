@@ -22,7 +22,9 @@ namespace Android.Views
 		public Context Context {
 			get {
 				var made = JavaSide.Get (Handle)?.CreatedBy;
-				return made != null && made.Arguments.Count > 0 && made.Arguments [0] is JavaInstance c && c.ClassName.StartsWith ("android/", StringComparison.Ordinal) ? c.As<Context> () : null;
+				if (made == null || made.Arguments.Count == 0 || !(made.Arguments [0] is JavaInstance c))
+					return null;
+				return (Context) c.PeerOfType (typeof (Context)) ?? (typeof (Context).IsAssignableFrom (TypeManager.LookupType (c.ClassName)) ? c.As<Context> () : null);
 			}
 		}
 

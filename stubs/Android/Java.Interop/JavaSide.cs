@@ -138,7 +138,6 @@ namespace Java.Interop
 		static readonly List<JavaInstance> instances = new List<JavaInstance> ();
 		static readonly List<JavaCall> staticCalls = new List<JavaCall> ();
 		static readonly Dictionary<string, JavaInstance> staticObjectFields = new Dictionary<string, JavaInstance> ();
-		static readonly Dictionary<string, object> staticFields = new Dictionary<string, object> ();
 		static readonly Dictionary<string, object> classResults = new Dictionary<string, object> ();
 		static long nextHandle = 0x10000;
 
@@ -333,24 +332,12 @@ namespace Java.Interop
 			lock (i.Fields) i.Fields [field] = value;
 		}
 
-		internal static object GetStaticField (string className, string field)
-		{
-			lock (sync) return staticFields.TryGetValue (className + "#" + field, out var v) ? v : null;
-		}
-
-		internal static void SetStaticField (string className, string field, object value)
-		{
-			lock (sync) staticFields [className + "#" + field] = value;
-		}
-
 		/// <summary>A static object field holds one object of its declared class, made on first read
-		/// (enum constants, shared caches), unless one was set.</summary>
+		/// (enum constants, shared caches).</summary>
 		internal static JavaInstance GetStaticObjectField (string className, string field)
 		{
 			lock (sync) {
 				var key = className + "#" + field;
-				if (staticFields.TryGetValue (key, out var set))
-					return (JavaInstance) set;
 				if (!staticObjectFields.TryGetValue (key, out var i)) {
 					var type = field.Substring (field.IndexOf ('.') + 1);
 					if (type == "Ljava/lang/String;" || type.StartsWith ("[", StringComparison.Ordinal))
