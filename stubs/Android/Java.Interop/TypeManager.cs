@@ -60,7 +60,7 @@ namespace Java.Interop
 					types = e.Types.Where (t => t != null).ToArray ();
 				}
 				foreach (var t in types) {
-					if (t.GetCustomAttribute<RegisterAttribute> (false) is RegisterAttribute a && !t.IsInterface && !t.Name.EndsWith ("Invoker", StringComparison.Ordinal))
+					if (t.GetCustomAttribute<RegisterAttribute> (false) is RegisterAttribute a && !t.IsInterface && !t.ContainsGenericParameters && !t.Name.EndsWith ("Invoker", StringComparison.Ordinal))
 						lock (sync)
 							registered.TryAdd (a.Name, t);
 				}
