@@ -79,6 +79,45 @@ namespace Java.Interop
 			_ => Array.Empty<JavaInstance> (),
 		};
 
+		/// <summary>Calls a Java method of this object from the Java side, as a native caller would:
+		/// through the JNI callback its binding registers (the [Register] connector), so a managed
+		/// override or interface implementation runs. Member: "tap.(Lcom/x/HitInfo;)V". Object
+		/// arguments may be peers, JavaInstance, strings or arrays; an object result comes back as JavaInstance.</summary>
+		public object CallFromJava (string member, params object[] arguments)
+		{
+			var peer = Peer ?? throw new InvalidOperationException ($"{this} has no managed peer to call.");
+			var name = member.Substring (0, member.IndexOf ('.'));
+			var signature = member.Substring (member.IndexOf ('.') + 1);
+			var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly;
+			var types = new List<Type> ();
+			for (var t = peer.GetType (); t != null; t = t.BaseType)
+				types.Add (t);
+			types.AddRange (peer.GetType ().GetInterfaces ());
+			var found = types.SelectMany (t => t.GetMethods (flags).Select (m => (t, reg: System.Reflection.CustomAttributeExtensions.GetCustomAttribute<Android.Runtime.RegisterAttribute> (m))))
+				.FirstOrDefault (x => x.reg != null && x.reg.Name == name && x.reg.Signature == signature);
+			if (found.reg == null || string.IsNullOrEmpty (found.reg.Connector))
+				throw new MissingMethodException ($"{peer.GetType ()} registers no Java method {member}.");
+			var parts = found.reg.Connector.Split (':');
+			var owner = parts.Length > 1 ? found.t.Assembly.GetType (parts [1].Split (',') [0].Trim ()) ?? Type.GetType (parts [1]) : found.t;
+			var handler = (Delegate) owner.GetMethod (parts [0], System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic).Invoke (null, null);
+			var ps = handler.Method.GetParameters ();
+			var values = new object [ps.Length];
+			values [0] = IntPtr.Zero;
+			values [1] = Handle;
+			for (int k = 2; k < ps.Length; k++) {
+				var a = arguments [k - 2];
+				values [k] = ps [k].ParameterType == typeof (IntPtr) && !(a is IntPtr) ? JavaSide.ToJava (a)?.Handle ?? IntPtr.Zero : Convert.ChangeType (a, ps [k].ParameterType);
+			}
+			object result;
+			try {
+				result = handler.DynamicInvoke (values);
+			} catch (System.Reflection.TargetInvocationException e) when (e.InnerException != null) {
+				System.Runtime.ExceptionServices.ExceptionDispatchInfo.Throw (e.InnerException);
+				throw;
+			}
+			return result is IntPtr h ? JavaSide.Get (h) : result;
+		}
+
 		internal void Record (JavaCall call)
 		{
 			lock (calls) calls.Add (call);
