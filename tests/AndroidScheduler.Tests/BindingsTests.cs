@@ -5,6 +5,8 @@ using DevExpress.Android.Scheduler.ViewInfos;
 using DevExpress.Android.Scheduler.ViewInfos.Cells;
 using DevExpress.Android.Scheduler.ViewInfos.Containers;
 using DevExpress.Android.Scheduler.Views;
+using DevExpress.Android.Scheduler.Views.Hittesting;
+using DevExpress.Android.Scheduler.Views.Interop;
 using Java.Interop;
 using Xunit;
 
@@ -43,6 +45,32 @@ namespace AndroidScheduler.Tests {
             Assert.All(cellList, c => Assert.Same(JavaSide.Of(cell), c));
             Assert.Equal(new[] { 1, 2, 3, 4 }, ((JavaInstance)JavaSide.Of(cell).CreatedBy.Arguments[0]).Value);
             Assert.Equal(unchecked((int)0xFF102030), JavaSide.Of(cell).CreatedBy.Arguments[1]);
+        }
+
+        // The gesture events of a native view share one listener handed to the Java side: the
+        // first handler sets it, a Java tap raises the event with the hit info, and removing the
+        // last handler clears the listener again while one left over keeps it.
+        [Fact]
+        public void GestureEventsShareOneNativeListener() {
+            var dayView = new DayViewBase(global::Android.App.Application.Context);
+            var view = JavaSide.Of(dayView);
+            var hit = JavaSide.NewObject("com/devexpress/scheduler/views/hittesting/SchedulerHitInfo").As<SchedulerHitInfo>();
+            var taps = new List<SchedulerHitInfo>();
+            System.EventHandler<TapEventArgs> onTap = (s, e) => taps.Add(e.P0);
+            System.EventHandler<LongPressEventArgs> onLongPress = (s, e) => { };
+
+            dayView.Tap += onTap;
+            dayView.LongPress += onLongPress;
+            var listener = Assert.Single(view.CallsOf("setNativeGestureListener")).Arg<INativeGestureListener>(0);
+            listener.Tap(hit);
+            listener.DoubleTap(hit);
+            dayView.Tap -= onTap;
+            listener.Tap(hit);
+            Assert.Single(view.CallsOf("setNativeGestureListener"));
+            dayView.LongPress -= onLongPress;
+
+            Assert.Same(hit, Assert.Single(taps));
+            Assert.Null(view.CallsOf("setNativeGestureListener").Last().Arguments[0]);
         }
     }
 }

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using DevExpress.Android.Scheduler.ViewInfos.Containers;
-using DevExpress.Android.Scheduler.ViewInfos.Decorations;
 using DevExpress.Android.Scheduler.Views;
 using DevExpress.Android.Scheduler.Views.Hittesting;
 using DevExpress.Android.Scheduler.Views.Interop;
@@ -246,12 +245,12 @@ public abstract class DayViewBaseHandler<T> : DevExpress.Maui.Scheduler.Android.
                 int index = dayVisualData.CellContainers.BinarySearch(containerIndex, vm => vm.LogicalIndex);
                 container = dayVisualData.CellContainers[index];
                 var cellIndex = (int)hitInfo.Indices.Poll();
-                cellInterval = container.Cells[cellIndex].Interval;
+                cellInterval = ((CellViewModel)container.Cells[cellIndex]).Interval;
             }
         } else if (visualData is MonthViewVisualData monthViewVisualData) {
             int index = monthViewVisualData.Weeks.BinarySearch(containerIndex, vm => vm.LogicalIndex);
             container = monthViewVisualData.Weeks[index];
-            cellInterval = container.Cells[(int)hitInfo.Indices.Poll()].Interval;
+            cellInterval = ((CellViewModel)container.Cells[(int)hitInfo.Indices.Poll()]).Interval;
         } else
             return new SchedulerGestureEventArgs(point);
         var intervalInfo = new IntervalInfo(cellInterval.Start, cellInterval.End, isAllDayString);
@@ -267,7 +266,7 @@ public abstract class DayViewBaseHandler<T> : DevExpress.Maui.Scheduler.Android.
                 appointmentVM = container.Appointments[(int)hitInfo.Indices.Poll()];
             return new SchedulerGestureEventArgs(point, intervalInfo, new AppointmentInfo(appointmentVM.Appointment));
         }
-        return new SchedulerGestureEventArgs(point, intervalInfo);
+        return new SchedulerGestureEventArgs(point, intervalInfo, null);
     }
 }
 /// <summary>

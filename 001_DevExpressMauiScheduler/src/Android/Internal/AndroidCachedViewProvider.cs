@@ -1,12 +1,10 @@
 using Android.Content;
 using Android.Graphics;
 using Android.Views;
+using View = Android.Views.View;
 using DevExpress.Android.Core;
-using DevExpress.Android.Scheduler.Native;
 using DevExpress.Android.Scheduler.ViewInfos;
-using DevExpress.Android.Scheduler.Internal;
 using Base = DevExpress.Android.Scheduler;
-using SchedulerCellContentPanelView = DevExpress.Android.Scheduler.Internal.SchedulerCellContentPanelView;
 namespace DevExpress.Maui.Scheduler.Android.Internal {
 	/// <summary>
 	/// Creates, binds and colours the native Android views for scheduler items.

@@ -1,6 +1,7 @@
 using System.Collections;
 using Android.Content;
 using Android.Views;
+using View = Android.Views.View;
 using DevExpress.Android.Scheduler.Panels;
 using DevExpress.Android.Scheduler.Providers;
 using DevExpress.Android.Scheduler.ViewInfos;
@@ -13,7 +14,7 @@ namespace DevExpress.Maui.Scheduler.Android.Internal
     /// Adapts an IViewProvider to the native panel: each call looks up the view info and view model
     /// for a logical index and passes them on with the matching casts.
     /// </summary>
-    public class CustomViewProviderContainer : Object, IViewProviderContainer
+    public class CustomViewProviderContainer : Object, IViewProviderContainer, IRecyclable
     {
         public IViewProvider ViewProvider { get; set; }
 

@@ -4,6 +4,7 @@ using DevExpress.Maui.Scheduler.Internal;
 using Android.OS;
 using Android.Icu.Util;
 using Java.Util;
+using Locale = Java.Util.Locale;
 
 namespace DevExpress.Maui.Scheduler.Android.Internal
 {

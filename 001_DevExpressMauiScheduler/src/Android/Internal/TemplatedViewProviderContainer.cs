@@ -1,6 +1,7 @@
 using System.Collections;
 using Android.Content;
 using Android.Views;
+using View = Android.Views.View;
 using DevExpress.Android.Scheduler.Panels;
 using DevExpress.Android.Scheduler.Providers;
 using Java.Lang;
@@ -12,7 +13,7 @@ namespace DevExpress.Maui.Scheduler.Android.Internal
     /// Native-facing container for template-based views; the view infos list doubles as the view
     /// models.
     /// </summary>
-    public class TemplatedViewProviderContainer : Object, IViewProviderContainer
+    public class TemplatedViewProviderContainer : Object, IViewProviderContainer, IRecyclable
     {
         public ManagedLayoutViewGroup OwnerPanel { get; set; }
         public IList ViewInfos { get; set; }

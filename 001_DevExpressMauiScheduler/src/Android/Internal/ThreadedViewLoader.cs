@@ -11,7 +11,7 @@ namespace DevExpress.Maui.Scheduler.Android.Internal
     /// Builds views off the UI thread, one worker per owner panel, and posts each finished view
     /// back through the app dispatcher.
     /// </summary>
-    public class ThreadedViewLoader : Object, IViewLoader
+    public class ThreadedViewLoader : Object, IViewLoader, IRecyclable
     {
         private readonly ConcurrentDictionary<ManagedLayoutViewGroup, ViewGenerator> generators;
         public ThreadedViewLoader()

@@ -7,6 +7,7 @@ using Android.Content;
 using Android.Widget;
 using Microsoft.Maui;
 using Microsoft.Maui.Controls;
+using Font = Microsoft.Maui.Font;
 
 using DevExpress.Maui.Core.Internal;
 using DevExpress.Maui.Core.Android.Internal;
@@ -58,7 +59,7 @@ namespace DevExpress.Maui.Scheduler.Android.Internal {
             // The margin is added in device-independent units before conversion; with an
             // appointment height of 20 the all-day row height is ToNative(22).
             int allDayContainerMinHeight = (dayView.AllDayAppointmentHeight + AppointmentMargin).ToNative(context);
-            float allDayRowCount = dayView.MaxAllDayAppointmentRowCount;
+            float allDayRowCount = (float)dayView.MaxAllDayAppointmentRowCount;
             // Only the exact DayView type counts as a single day; WeekView, WorkWeekView and any
             // other subclass are treated as week layouts.
             bool isWeekOrWorkWeek = dayView.GetType() != typeof(DayView);
