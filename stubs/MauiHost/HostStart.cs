@@ -46,6 +46,7 @@ namespace MauiHost
         {
             var loop = MainLoop.Install();
             HostEssentials.Install();
+            using var mainThread = loop.Enter();
 
             var mauiApp = createMauiApp();
             var services = mauiApp.Services;
@@ -92,6 +93,9 @@ namespace MauiHost
             void OnNavigated(object sender, ShellNavigatedEventArgs e)
             {
                 var line = $"{e.Current?.Location} | {hosted.CurrentPage?.Title}";
+                // Shell reports its first navigation once per source of it; once is shown.
+                if (hosted.Navigations.Count > 0 && hosted.Navigations[^1] == line)
+                    return;
                 hosted.Navigations.Add(line);
                 log?.WriteLine($"[navigated] {line}");
             }

@@ -68,6 +68,27 @@ namespace MauiHost
         /// <summary>Makes the calling thread the loop's main thread.</summary>
         public void Attach() => _threadId = Environment.CurrentManagedThreadId;
 
+        /// <summary>
+        /// Makes the calling thread the main thread with the loop's synchronization context (so
+        /// awaits and async void errors come back to the loop) until the result is disposed.
+        /// </summary>
+        public IDisposable Enter()
+        {
+            Attach();
+            var previous = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(_context);
+            return new Restore(previous);
+        }
+
+        private sealed class Restore : IDisposable
+        {
+            private readonly SynchronizationContext _previous;
+
+            public Restore(SynchronizationContext previous) => _previous = previous;
+
+            public void Dispose() => SynchronizationContext.SetSynchronizationContext(_previous);
+        }
+
         public bool IsDispatchRequired => Environment.CurrentManagedThreadId != _threadId;
 
         public IDispatcher GetForCurrentThread() => this;
@@ -134,41 +155,32 @@ namespace MauiHost
 
         private bool Pump(Func<bool> condition, TimeSpan timeout, TimeSpan? quiet)
         {
-            Attach();
-            var previous = SynchronizationContext.Current;
-            SynchronizationContext.SetSynchronizationContext(_context);
+            using var entered = Enter();
             var total = Stopwatch.StartNew();
             var idle = Stopwatch.StartNew();
-            try
+            while (true)
             {
-                while (true)
+                if (condition())
+                    return true;
+                Action next = null;
+                lock (_lock)
                 {
-                    if (condition())
-                        return true;
-                    Action next = null;
-                    lock (_lock)
+                    if (_queue.Count > 0)
+                        next = _queue.Dequeue();
+                    else
                     {
-                        if (_queue.Count > 0)
-                            next = _queue.Dequeue();
-                        else
-                        {
-                            if (quiet.HasValue && idle.Elapsed >= quiet.Value && Volatile.Read(ref _delayed) == 0)
-                                return true;
-                            if (timeout != Timeout.InfiniteTimeSpan && total.Elapsed >= timeout)
-                                return condition();
-                            Monitor.Wait(_lock, 20);
-                            continue;
-                        }
+                        if (quiet.HasValue && idle.Elapsed >= quiet.Value && Volatile.Read(ref _delayed) == 0)
+                            return true;
+                        if (timeout != Timeout.InfiniteTimeSpan && total.Elapsed >= timeout)
+                            return condition();
+                        Monitor.Wait(_lock, 20);
+                        continue;
                     }
-                    Execute(next);
-                    idle.Restart();
-                    if (timeout != Timeout.InfiniteTimeSpan && total.Elapsed >= timeout)
-                        return condition();
                 }
-            }
-            finally
-            {
-                SynchronizationContext.SetSynchronizationContext(previous);
+                Execute(next);
+                idle.Restart();
+                if (timeout != Timeout.InfiniteTimeSpan && total.Elapsed >= timeout)
+                    return condition();
             }
         }
 
