@@ -4,7 +4,7 @@
  * model, falls back to DefaultTemplate.
  */
 using Microsoft.Maui.Controls;
-using DevExpress.Maui.Scheduler.Internal.AgendaCollectionView;
+using static DevExpress.Maui.Scheduler.Internal.AgendaCollectionView;
 
 namespace DevExpress.Maui.Scheduler;
 

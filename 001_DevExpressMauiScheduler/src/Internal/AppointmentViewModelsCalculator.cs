@@ -204,8 +204,8 @@ namespace DevExpress.Maui.Scheduler.Internal {
             return Math.Max(0, offsetRatio);
         }
         static bool ShouldSnapToCells(int firstCellIndex, int lastCellIndex, SnapToCellsMode snapToCells) {
-            // Smart mode snaps only appointments that cover one or two cells.
-            return snapToCells == SnapToCellsMode.Always || snapToCells == SnapToCellsMode.Smart && lastCellIndex - firstCellIndex < 2;
+            // Auto mode snaps only appointments that cover one or two cells.
+            return snapToCells == SnapToCellsMode.Always || snapToCells == SnapToCellsMode.Auto && lastCellIndex - firstCellIndex < 2;
         }
     }
 }

@@ -46,6 +46,6 @@ namespace DevExpress.Maui.Scheduler.Internal
 		/// </summary>
 		IDataBinder<T> BindOneTime(string property, string sourcePath, Action<T, object> setProperty, object fallbackValue);
 		IDataBinder<T> BindOneWay(string property, string sourcePath, Action<T, object> setProperty, object fallbackValue);
-		IDataBinder<T> BindTwoWay(string property, string sourcePath, Func<T, Type, object> getProperty, Action<T, object> setProperty, object fallbackValue);
+		IDataBinder<T> BindTwoWay(string property, string sourcePath, Func<T, Type, object> getProperty, Action<T, object> setProperty, object fallbackValue = null);
 	}
 }

@@ -107,7 +107,7 @@ namespace DevExpress.Maui.Scheduler.Internal {
                 return defaultConverter(value);
             if (m.ConversionBehavior == MappingConversionBehavior.InPlaceOfMapping)
                 return (T)m.ActualConverter.Convert(value, type, p, CultureInfo.InvariantCulture);
-            if (m.ConversionBehavior == MappingConversionBehavior.Default)
+            if (m.ConversionBehavior == MappingConversionBehavior.BetweenFieldAndMapping)
                 return defaultConverter(m.ActualConverter.Convert(value, type, p, CultureInfo.InvariantCulture));
             if (m.ConversionBehavior == MappingConversionBehavior.BetweenMappingAndProperty)
                 return (T)m.ActualConverter.Convert(defaultConverter(value), type, p, CultureInfo.InvariantCulture);
@@ -123,7 +123,7 @@ namespace DevExpress.Maui.Scheduler.Internal {
                 return defaultConverter(value);
             if (m.ConversionBehavior == MappingConversionBehavior.InPlaceOfMapping)
                 return m.ActualConverter.ConvertBack(value, type, p, CultureInfo.InvariantCulture);
-            if (m.ConversionBehavior == MappingConversionBehavior.Default)
+            if (m.ConversionBehavior == MappingConversionBehavior.BetweenFieldAndMapping)
                 return m.ActualConverter.ConvertBack(defaultConverter(value), type, p, CultureInfo.InvariantCulture);
             if (m.ConversionBehavior == MappingConversionBehavior.BetweenMappingAndProperty)
                 return defaultConverter((T)m.ActualConverter.ConvertBack(value, type, p, CultureInfo.InvariantCulture));

@@ -55,9 +55,8 @@ namespace DevExpress.Maui.Scheduler.Internal {
 			if(!appointments.Any())
 				return result;
 			IEnumerable<AppointmentItem> sorted = appointments.OrderBy((apt) => apt.Start);
-			// Builds one range from the earliest Start to the End of the appointment that starts
-			// last.
-			result.Add(new DateTimeRange(sorted.First().Start, sorted.Last().End));
+			// Builds one range from the earliest Start to the latest End.
+			result.Add(new DateTimeRange(sorted.First().Start, sorted.Max((apt) => apt.End)));
 			return result;
 		}
 
