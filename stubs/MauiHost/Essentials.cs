@@ -33,6 +33,7 @@ namespace MauiHost
             SetDefault(typeof(Microsoft.Maui.ApplicationModel.DataTransfer.Clipboard), Clipboard);
             SetDefault(typeof(Microsoft.Maui.ApplicationModel.DataTransfer.Share), Share);
             SetDefault(typeof(Microsoft.Maui.Storage.FilePicker), FilePicker);
+            Microsoft.Maui.Controls.DependencyService.Register<Microsoft.Maui.Controls.Internals.IFontNamedSizeService, HostFontNamedSizes>();
             s_installed = true;
         }
 

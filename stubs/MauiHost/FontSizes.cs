@@ -1,0 +1,25 @@
+// Stand-in for the phone platform's named font sizes ("Small", "Large" ... in XAML), which MAUI
+// asks the platform for through its dependency service.
+using System;
+using Microsoft.Maui.Controls;
+using Microsoft.Maui.Controls.Internals;
+
+namespace MauiHost
+{
+    public sealed class HostFontNamedSizes : IFontNamedSizeService
+    {
+        public double GetNamedSize(NamedSize size, Type targetElementType, bool useOldSizes) => size switch
+        {
+            NamedSize.Micro => 10,
+            NamedSize.Small => 14,
+            NamedSize.Medium => 17,
+            NamedSize.Large => 22,
+            NamedSize.Body => 16,
+            NamedSize.Header => 14,
+            NamedSize.Title => 24,
+            NamedSize.Subtitle => 16,
+            NamedSize.Caption => 12,
+            _ => 14
+        };
+    }
+}
