@@ -14,7 +14,6 @@ using Microsoft.Maui.Controls;
 using DevExpress.Data.Utils;
 using System.Runtime.CompilerServices;
 using DevExpress.Maui.Editors;
-using DevExpress.Maui.Scheduler.Internal.Localization;
 using System.Threading;
 
 namespace DevExpress.Maui.Scheduler {

@@ -32,6 +32,8 @@ namespace DevExpress.Maui.Scheduler {
                 if(ShowWorkTimeOnly) {
                     b += ActualWorkTime.Start;
                 }
+                // The cell selection moves with the view: to the first cell of the new range.
+                DataStorage?.UpdateCellSelection(new DateTimeRange(a + b, TimeScale));
                 DevExpress.Maui.Scheduler.Internal.VisibleIntervalsHelper.Update(this, start);
             }
         }
@@ -124,6 +126,8 @@ namespace DevExpress.Maui.Scheduler {
                 if(ShowWorkTimeOnly) {
                     b += ActualWorkTime.Start;
                 }
+                // The cell selection moves with the view: to the first cell of the new range.
+                DataStorage?.UpdateCellSelection(new DateTimeRange(a + b, TimeScale));
                 DevExpress.Maui.Scheduler.Internal.VisibleIntervalsHelper.Update(this, start);
             }
         }

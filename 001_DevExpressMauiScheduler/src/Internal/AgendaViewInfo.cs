@@ -110,7 +110,7 @@ namespace DevExpress.Maui.Scheduler.Internal {
                 }
                 // A multi-day appointment is split into one view model per day, each clipped to
                 // midnight. Example: 22:00 to 02:00 next day gives 22:00–00:00 and 00:00–02:00.
-                for(DateTime start = interval.Start; start < interval.End; start = start.AddDays(1)) {
+                for(DateTime start = interval.Start; start < interval.End; start = start.Date.AddDays(1)) {
                     DateTime day = start.Date;
                     DateTime next = day.AddDays(1);
                     DateTimeRange dayInterval = new DateTimeRange(day, next);

@@ -34,5 +34,26 @@ namespace DevExpress.Maui.Scheduler.Internal {
         public Color LeftBorderColor { get => leftBorderColor; }
         public Color BottomBorderColor { get => bottomBorderColor; }
         public Thickness BorderThickness { get => borderThickness; }
+
+        // Each Set method returns a new instance with one value changed, so cached options shared
+        // between cells are never modified.
+        public CellDrawOptions SetBackgroundColor(Color color) {
+            return new CellDrawOptions(color, alternateBackgroundColor, leftBorderColor, bottomBorderColor, borderThickness.Left, borderThickness.Bottom);
+        }
+        public CellDrawOptions SetAlternateBackgroundColor(Color color) {
+            return new CellDrawOptions(backgroundColor, color, leftBorderColor, bottomBorderColor, borderThickness.Left, borderThickness.Bottom);
+        }
+        public CellDrawOptions SetLeftBorderColor(Color color) {
+            return new CellDrawOptions(backgroundColor, alternateBackgroundColor, color, bottomBorderColor, borderThickness.Left, borderThickness.Bottom);
+        }
+        public CellDrawOptions SetBottomBorderColor(Color color) {
+            return new CellDrawOptions(backgroundColor, alternateBackgroundColor, leftBorderColor, color, borderThickness.Left, borderThickness.Bottom);
+        }
+        public CellDrawOptions SetLeftBorderThickness(double thickness) {
+            return new CellDrawOptions(backgroundColor, alternateBackgroundColor, leftBorderColor, bottomBorderColor, thickness, borderThickness.Bottom);
+        }
+        public CellDrawOptions SetBottomBorderThickness(double thickness) {
+            return new CellDrawOptions(backgroundColor, alternateBackgroundColor, leftBorderColor, bottomBorderColor, borderThickness.Left, thickness);
+        }
     }
 }
