@@ -32,7 +32,7 @@ namespace DevExpress.Maui.Scheduler {
 		/// Defaults take effect only until Assign copies values from an existing rule; EndAfterDate
 		/// is fixed at construction time.
 		/// </summary>
-		RecurrenceRange endAfterType = RecurrenceRange.Endless;
+		RecurrenceRange endAfterType = RecurrenceRange.NoEndDate;
 		public RecurrenceRange EndAfterType {
 			get => endAfterType;
 			set => SetProperty(ref endAfterType, value);
@@ -56,13 +56,13 @@ namespace DevExpress.Maui.Scheduler {
 			EndAfterDate = recurrenceInfo.End;
 		}
 		/// <summary>
-		/// Only the field that matches the chosen range is written. Endless leaves both the count
+		/// Only the field that matches the chosen range is written. NoEndDate leaves both the count
 		/// and the end date untouched, and a count of 0 or less becomes 1. Range is set after the
 		/// switch.
 		/// </summary>
 		public void Populate(IRecurrenceInfo recurrenceInfo) {
 			switch (EndAfterType) {
-				case RecurrenceRange.Endless:
+				case RecurrenceRange.NoEndDate:
 					break;
 				case RecurrenceRange.OccurrenceCount:
 					recurrenceInfo.OccurrenceCount = Math.Max(EndAfterOccurrences, 1);
@@ -91,7 +91,6 @@ namespace DevExpress.Maui.Scheduler {
 		}
 
 		public override void Assign(IRecurrenceInfo recurrenceInfo) {
-			recurrenceInfo.Type = RecurrenceType.Daily;
 			// ORing with WorkDays leaves WorkDays unchanged only when every stored day is already
 			// a work day. So a Monday-only rule maps to EveryWeekday, while any rule that includes
 			// a weekend day maps to EveryDay.
@@ -99,6 +98,7 @@ namespace DevExpress.Maui.Scheduler {
 			RepeatEvery = recurrenceInfo.Periodicity;
 		}
 		public override void Populate(IRecurrenceInfo recurrenceInfo) {
+			recurrenceInfo.Type = RecurrenceType.Daily;
 			switch (DayRepeat) {
 				case DailyRecurrenceType.EveryDay:
 					recurrenceInfo.WeekDays = WeekDays.EveryDay;

@@ -55,7 +55,7 @@ namespace DevExpress.Maui.Scheduler {
         void UpdateToolbarItems() {
             var postfix = string.Empty;
             if (useThemeableToolbarIcons) {
-                postfix = Application.Current!.RequestedTheme == AppTheme.Light ? LightThemePostfix : DarkThemePostfix;
+                postfix = Microsoft.Maui.Controls.Application.Current!.RequestedTheme == AppTheme.Light ? LightThemePostfix : DarkThemePostfix;
             }
             saveToolbarItem.IconImageSource = new FileImageSource() { File = SaveIconName + postfix + FileResolution };
         }
