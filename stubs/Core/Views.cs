@@ -35,7 +35,7 @@ namespace DevExpress.Maui.Core {
             ContentTemplateSelectorProperty = r.Create<DataTemplateSelector>(nameof(ContentTemplateSelector), null, (x, ov, nv) => x.OnContentPropertyChanged());
             TextColorProperty = r.Create<Color>(nameof(TextColor), null, (x, ov, nv) => x.OnLookChanged());
             FontSizeProperty = r.Create(nameof(FontSize), -1.0, (x, ov, nv) => x.OnLookChanged());
-            FontAttributesProperty = r.Create<FontAttributes?>(nameof(FontAttributes), null, (x, ov, nv) => x.OnLookChanged());
+            FontAttributesProperty = r.Create(nameof(FontAttributes), FontAttributes.None, (x, ov, nv) => x.OnLookChanged());
             FontFamilyProperty = r.Create<string>(nameof(FontFamily), null, (x, ov, nv) => x.OnLookChanged());
             TextVerticalAlignmentProperty = r.Create(nameof(TextVerticalAlignment), TextAlignment.Start, (x, ov, nv) => x.OnLookChanged());
             TextHorizontalAlignmentProperty = r.Create(nameof(TextHorizontalAlignment), TextAlignment.Start, (x, ov, nv) => x.OnLookChanged());
@@ -56,7 +56,7 @@ namespace DevExpress.Maui.Core {
         public DataTemplateSelector ContentTemplateSelector { get => (DataTemplateSelector)GetValue(ContentTemplateSelectorProperty); set => SetValue(ContentTemplateSelectorProperty, value); }
         public Color TextColor { get => (Color)GetValue(TextColorProperty); set => SetValue(TextColorProperty, value); }
         public double FontSize { get => (double)GetValue(FontSizeProperty); set => SetValue(FontSizeProperty, value); }
-        public FontAttributes? FontAttributes { get => (FontAttributes?)GetValue(FontAttributesProperty); set => SetValue(FontAttributesProperty, value); }
+        public FontAttributes FontAttributes { get => (FontAttributes)GetValue(FontAttributesProperty); set => SetValue(FontAttributesProperty, value); }
         public string FontFamily { get => (string)GetValue(FontFamilyProperty); set => SetValue(FontFamilyProperty, value); }
         public TextAlignment TextVerticalAlignment { get => (TextAlignment)GetValue(TextVerticalAlignmentProperty); set => SetValue(TextVerticalAlignmentProperty, value); }
         public TextAlignment TextHorizontalAlignment { get => (TextAlignment)GetValue(TextHorizontalAlignmentProperty); set => SetValue(TextHorizontalAlignmentProperty, value); }
@@ -190,7 +190,7 @@ namespace DevExpress.Maui.Core {
             public virtual Color IconColor => DefaultIconColor ?? TextColor;
             public virtual Color BackgroundColor => Owner.BackgroundColor ?? DefaultBackgroundColor;
             public double FontSize => Owner.FontSize > 0 ? Owner.FontSize : DefaultFontSize;
-            public FontAttributes FontAttributes => Owner.FontAttributes ?? DefaultFontAttributes;
+            public FontAttributes FontAttributes => Owner.IsSet(FontAttributesProperty) ? Owner.FontAttributes : DefaultFontAttributes;
         }
     }
 
