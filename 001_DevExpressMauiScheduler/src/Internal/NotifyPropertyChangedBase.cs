@@ -47,18 +47,4 @@ namespace DevExpress.Maui.Scheduler.Internal {
 			PropertyChanging?.Invoke(this, new PropertyChangingEventArgsEx(propertyName, newValue));
 		}
 	}
-	public class PropertyChangedEventArgsEx : PropertyChangedEventArgs {
-		public PropertyChangedEventArgsEx(string propertyName, object oldValue, object newValue) : base(propertyName) {
-			OldValue = oldValue;
-			NewValue = newValue;
-		}
-		public object OldValue { get; }
-		public object NewValue { get; }
-	}
-	public class PropertyChangingEventArgsEx : System.ComponentModel.PropertyChangingEventArgs {
-		public PropertyChangingEventArgsEx(string propertyName, object newValue) : base(propertyName) {
-			NewValue = newValue;
-		}
-		public object NewValue { get; }
-	}
 }

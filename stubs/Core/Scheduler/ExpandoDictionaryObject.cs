@@ -1,13 +1,13 @@
-/*
- * The property bag behind an item's CustomFields: values by name, readable as dynamic members,
- * with change notices that carry the old value (PropertyChangedEventArgsEx) and the new value
- * (PropertyChangingEventArgsEx).
- */
+// Stand-in for the vendor's dynamic property bag that holds an item's custom fields: values by
+// name, readable as dynamic members, whose change notices carry the old value
+// (PropertyChangedEventArgsEx) and the new value (PropertyChangingEventArgsEx).
+using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Dynamic;
-using DevExpress.Maui.Scheduler.Internal;
+using System.Linq;
 
-namespace DevExpress.Maui.Scheduler {
+namespace DevExpress.Maui {
 	public class ExpandoDictionaryObject : DynamicObject, INotifyPropertyChanged, INotifyPropertyChanging {
 		readonly Dictionary<string, object> values = new Dictionary<string, object>();
 		public event PropertyChangedEventHandler PropertyChanged;
@@ -54,5 +54,19 @@ namespace DevExpress.Maui.Scheduler {
 			return true;
 		}
 		public override IEnumerable<string> GetDynamicMemberNames() => values.Keys;
+	}
+	public class PropertyChangedEventArgsEx : PropertyChangedEventArgs {
+		public PropertyChangedEventArgsEx(string propertyName, object oldValue, object newValue) : base(propertyName) {
+			OldValue = oldValue;
+			NewValue = newValue;
+		}
+		public object OldValue { get; }
+		public object NewValue { get; }
+	}
+	public class PropertyChangingEventArgsEx : System.ComponentModel.PropertyChangingEventArgs {
+		public PropertyChangingEventArgsEx(string propertyName, object newValue) : base(propertyName) {
+			NewValue = newValue;
+		}
+		public object NewValue { get; }
 	}
 }
