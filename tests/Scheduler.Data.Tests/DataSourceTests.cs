@@ -129,4 +129,24 @@ public class DataSourceTests {
 		Assert.Throws<InvalidOperationException>(() => dataSource.AppointmentMappings.Subject = "Room");
 		Assert.Throws<InvalidOperationException>(() => dataSource.AppointmentMappings = Mappings());
 	}
+
+	public class LabelRow {
+		public int Id { get; set; }
+		public string Name { get; set; }
+		public int Argb { get; set; }
+	}
+
+	[Fact]
+	public void LabelsSourceReplacesTheDefaultLabelsAndKeepsItsColors() {
+		var rows = new List<LabelRow> { new LabelRow { Id = 10, Name = "Sprint", Argb = unchecked((int)0xFF112233) } };
+		var storage = new SchedulerDataStorage();
+		storage.DataSource = new DataSource {
+			AppointmentLabelsSource = rows,
+			AppointmentLabelMappings = new AppointmentLabelMappings { Id = "Id", Caption = "Name", Color = "Argb" },
+		};
+
+		var label = Assert.Single(storage.LabelItems);
+		Assert.Equal(("Sprint", "#112233"), (label.Caption, label.Color.ToArgbHex().Substring(0, 7)));
+		Assert.Same(label, storage.GetLabelItemById(10));
+	}
 }

@@ -103,4 +103,21 @@ public class RecurrenceTests {
 		storage.StopPatternBeforeOccurrence(storage.GetOccurrenceOrException(pattern, 3));
 		Assert.Equal(3, storage.GetAppointments(new DateTimeRange(D(2024, 1, 1, 0), D(2024, 2, 1, 0))).Count());
 	}
+
+	[Fact]
+	public void HourlySeriesStepsInElapsedHours() {
+		var (storage, _) = Pattern(D(2024, 1, 1), TimeSpan.FromMinutes(30), r => {
+			r.Type = RecurrenceType.Hourly; r.Periodicity = 3; r.Range = RecurrenceRange.OccurrenceCount; r.OccurrenceCount = 3;
+		});
+		Assert.Equal(new[] { D(2024, 1, 1, 9), D(2024, 1, 1, 12), D(2024, 1, 1, 15) }, Starts(storage, D(2024, 1, 1, 0), D(2024, 1, 2, 0)));
+	}
+
+	[Fact]
+	public void AllAppointmentsRangeEndsAtTheLatestEnd() {
+		var storage = new SchedulerDataStorage();
+		var longOne = StorageTests.Add(storage, D(2024, 1, 1), TimeSpan.FromDays(5));
+		var lastStarting = StorageTests.Add(storage, D(2024, 1, 2), TimeSpan.FromHours(1));
+		var range = Assert.Single(VisibleIntervalsHelper.CreateAllAppointmentsIntervals(new[] { longOne, lastStarting }));
+		Assert.Equal(new DateTimeRange(D(2024, 1, 1), D(2024, 1, 6)), range);
+	}
 }
