@@ -1,0 +1,24 @@
+using DevExpress.Maui.Scheduler;
+using DevExpress.Maui.Scheduler.Internal;
+using Microsoft.Maui.Controls;
+using Xunit;
+using static Scheduler.Views.Tests.Scheduler;
+
+namespace Scheduler.Views.Tests;
+
+public class AgendaViewTests {
+    [Theory]
+    [InlineData(true, "Mon Standup|Tue -|Wed Review|Wed Trip|Thu Trip")]
+    [InlineData(false, "Mon Standup|Wed Review|Wed Trip|Thu Trip")]
+    public void AgendaListsAppointmentsByDayWithPlaceholdersForEmptyDays(bool showEmptyDays, string expected) {
+        var storage = Storage(Apt("Standup", Monday.AddHours(9), 0.5), Apt("Review", Monday.AddDays(2).AddHours(10), 1),
+            Apt("Trip", Monday.AddDays(2).AddHours(18), 24));
+        var agenda = new AgendaView { DataStorage = storage, MinDate = Monday, MaxDate = Monday.AddDays(4), Start = Monday, ShowEmptyDays = showEmptyDays };
+        _ = new ContentPage { Content = agenda };
+        MauiHost.MainLoop.Current.RunUntilIdle();
+
+        var items = agenda.ViewInfo.AppointmentViewModels
+            .Select(x => x.VisibleInterval.Start.ToString("ddd") + " " + (x is AgendaAppointmentViewModel a ? a.Appointment.Subject : "-"));
+        Assert.Equal(expected, string.Join("|", items));
+    }
+}
