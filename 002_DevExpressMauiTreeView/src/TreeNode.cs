@@ -274,7 +274,7 @@ namespace DevExpress.Maui.TreeView {
 						RecursiveCheckParents(this);
 				});
 			}
-			NotifyDataController(NodeChangeType.LayoutProperties);
+			NotifyDataController(NodeChangeType.Checked);
 		}
 		/// <summary>
 		/// Returns false and raises nothing when the value is unchanged, which ends the recursion

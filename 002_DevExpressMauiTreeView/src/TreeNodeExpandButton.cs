@@ -134,7 +134,7 @@ namespace DevExpress.Maui.TreeView {
         /// Returning false keeps a tap from toggling IsChecked directly, so IsChecked only changes
         /// through Update.
         /// </summary>
-        protected internal override bool RaiseCheckedChanging(bool ov, bool nv) {
+        protected override bool RaiseCheckedChanging(bool ov, bool nv) {
             base.RaiseCheckedChanging(ov, nv);
             return false;
         }
@@ -178,7 +178,7 @@ namespace DevExpress.Maui.TreeView {
             View? view = ContentConnector.ActualView;
             if(view == null)
                 return;
-            view.AbortAnimation("RotateTo");
+            view.AbortAnimation("RotateToAsync");
             double actualRotation = IsChecked ? CheckedContentRotation : ContentRotation;
             // Hidden buttons jump straight to the angle, since animating an invisible view does
             // nothing useful.

@@ -3,6 +3,7 @@ using System.Windows.Input;
 using DevExpress.Maui.CollectionView.Internal;
 using Microsoft.Maui;
 using Microsoft.Maui.Controls;
+using ISwipeItem = DevExpress.Maui.CollectionView.Internal.ISwipeItem;
 
 namespace DevExpress.Maui.TreeView {
     [DevExpress.Licensing.DXLicenseMAUIAttribute]

@@ -9,6 +9,7 @@ namespace DevExpress.Maui.TreeView {
     using Microsoft.Maui;
     using Microsoft.Maui.Controls;
     using Microsoft.Maui.Graphics;
+    using CollectionView = DevExpress.Maui.CollectionView;
 
     [DevExpress.Licensing.DXLicenseMAUI]
     public class TreeNodeView : DXContentPresenter, CollectionView.Internal.ISwipeContainer {

@@ -119,7 +119,7 @@ namespace DevExpress.Maui.TreeView.Internal {
         }
         public override TreeListNodeBase FindNodeByValue(object value) {
             // The provider's item-to-node map is tried first. On a miss, the base search is used.
-            if(DataProvider?.NodeByItem.TryGetValue(value, out var node) == true) {
+            if(value != null && DataProvider?.NodeByItem.TryGetValue(value, out var node) == true) {
                 return node;
             }
             return base.FindNodeByValue(value);

@@ -146,7 +146,7 @@ namespace DevExpress.Maui.TreeView.Internal {
             if(node == null)
                 return;
             this.Controller.OnNodeCollectionChanged(
-                node, NodeChangeType.Refresh, null, recursive: false, rootOnly: false);
+                node, NodeChangeType.Refresh, null, false, false);
             if(reloadChildren)
                 this.Controller.ReloadChildNodes(node);
             // The check state is re-read with useCheckedItems false, so after a refresh the data
@@ -182,7 +182,7 @@ namespace DevExpress.Maui.TreeView.Internal {
             }
             var oldvalue = this.Controller.FilterCriteria;
             if(oldvalue == null && newValue != null)
-                this.nodesStateSaved = Controller.NodesState.SaveNodesState(true, TreeListNodesState.StatesToStore.IsSelected);
+                this.nodesStateSaved = Controller.NodesState.SaveNodesState(true, TreeListNodesState.StatesToStore.IsExpanded | TreeListNodesState.StatesToStore.IsSelected);
             this.Controller.FilterCriteria = newValue;
             // Restores only if a snapshot was taken by this provider. Replacing one filter with
             // another keeps the saved snapshot until the filter goes back to null.
@@ -192,7 +192,7 @@ namespace DevExpress.Maui.TreeView.Internal {
                 // throws, so a stale snapshot is never applied later.
                 Controller.BeginUpdateCore();
                 try {
-                    this.Controller.NodesState.RestoreNodesState(true, TreeListNodesState.StatesToStore.IsSelected);
+                    this.Controller.NodesState.RestoreNodesState(true, TreeListNodesState.StatesToStore.IsExpanded | TreeListNodesState.StatesToStore.IsSelected);
                 }
                 finally {
                     Controller.UnlockUpdate();

@@ -178,7 +178,7 @@ namespace DevExpress.Maui.TreeView.Internal {
 		/// </summary>
 		[Flags]
 		public enum StatesToStore {
-			IsExpanded = 0b00,
+			IsExpanded = 0b100,
 			IsChecked = 0b01,
 			IsSelected = 0b10,
 			All = IsExpanded | IsChecked | IsSelected
