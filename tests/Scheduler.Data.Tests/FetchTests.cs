@@ -48,6 +48,15 @@ public class FetchTests {
 		Assert.Equal(("moved", Day.AddHours(14)), (item.Subject, item.Start));
 	}
 
+	[Theory]
+	[InlineData(FetchMode.Bound, false)]
+	[InlineData(FetchMode.Unbound, true)]
+	public void FetchSetupThatCannotWorkIsRefused(FetchMode mode, bool withMappings) {
+		var dataSource = new DataSource { FetchMode = mode, AppointmentMappings = withMappings ? new AppointmentMappings { Id = "Id" } : null };
+		dataSource.FetchAppointments += (s, e) => { };
+		Assert.Throws<InvalidOperationException>(() => new SchedulerDataStorage().DataSource = dataSource);
+	}
+
 	[Fact]
 	public void FetchWithAnAppointmentsSourceIsRefused() {
 		var dataSource = new DataSource { AppointmentsSource = new List<object>() };
