@@ -282,6 +282,23 @@ namespace TreeView.Tests {
 			Assert.True(counted >= 3);
 		}
 		[Fact]
+		public void RefreshKeepsTheExpandState() {
+			var items = T.Nested();
+			var tree = T.Tree(items);
+			T.Node(tree, "A").IsExpanded = true;
+			items[0].Children[0].Children.Add(new Item("A1b"));
+			tree.RefreshData();
+			Assert.Equal("A,-A1,-A2,B", T.Rows(tree));
+		}
+		[Fact]
+		public void OnDemandPopulationLoadsOneLevelAheadOfExpandedNodes() {
+			var tree = new DXTreeView { NodePopulationMode = TreeNodePopulationMode.OnDemand, TreeDescription = new HierarchyTreeDescription { ChildNodeFieldName = "Children" } };
+			tree.ItemsSource = T.Nested();
+			Assert.Equal(4, tree.TotalNodeCount);
+			T.Node(tree, "A").IsExpanded = true;
+			Assert.Equal(5, tree.TotalNodeCount);
+		}
+		[Fact]
 		public void ReplacingItemsSourceRebuildsTheNodes() {
 			var tree = T.Tree(T.Nested());
 			tree.ItemsSource = new[] { new Item("Q") };

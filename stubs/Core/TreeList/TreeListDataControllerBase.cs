@@ -266,7 +266,7 @@ namespace DevExpress.Data.TreeList {
 
 		#region sorting
 		internal void OnSortInfoChanged() {
-			if(IsUpdateLocked || dataSource == null && !HasNodes) { wasSorted = IsSorted; return; }
+			if(IsUpdateLocked || dataSource == null && !HasNodes) return;
 			DoSortNodes(RootNode);
 			DataProvider.UpdateRows();
 		}
