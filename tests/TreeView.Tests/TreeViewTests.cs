@@ -82,6 +82,20 @@ namespace TreeView.Tests {
 		}
 	}
 
+	public class Rows {
+		[Fact]
+		public void RowIsIndentedByVisibleLevel() {
+			var tree = T.Tree(T.Nested());
+			tree.LevelIndent = 30;
+			tree.ExpandAllNodes();
+			double Width(string name) => new TreeNodeView { BindingContext = T.Node(tree, name) }.Measure(400, 100).Width;
+			Assert.Equal(60, Width("A1a") - Width("A"));
+			tree.FilterMode = TreeDataFilterMode.Nodes;
+			tree.FilterCriteria = CriteriaOperator.FromPredicate<Item>(x => x.Name != "A1");
+			Assert.Equal(30, Width("A1a") - Width("A"));
+		}
+	}
+
 	public class ExpandCollapse {
 		class TapButton : TreeNodeExpandButton { public void Tap() => OnTap(this, new DXTapEventArgs()); }
 		[Fact]
