@@ -24,6 +24,12 @@ namespace DevExpress.Maui.Scheduler {
 			nameof(AppointmentItem.Start), nameof(AppointmentItem.End), nameof(AppointmentItem.AllDay), nameof(AppointmentItem.Subject),
 			nameof(AppointmentItem.Location), nameof(AppointmentItem.Description), nameof(AppointmentItem.LabelId), nameof(AppointmentItem.StatusId),
 		};
+		/// <summary>
+		/// A pattern's data that its occurrences copy; a change makes them anew.
+		/// </summary>
+		static readonly HashSet<string> PatternDataProperties = new HashSet<string>(OccurrenceDataProperties) {
+			nameof(AppointmentItem.TimeZoneId), nameof(AppointmentItem.Reminders),
+		};
 		static readonly HashSet<string> IndexProperties = new HashSet<string> {
 			nameof(AppointmentItem.Type), nameof(AppointmentItem.Interval), nameof(AppointmentItem.RecurrenceInfo),
 			nameof(AppointmentItem.RecurrenceInfoId), nameof(AppointmentItem.RecurrenceIndex),
@@ -204,7 +210,7 @@ namespace DevExpress.Maui.Scheduler {
 					TreeController.Remove(r.TreeKey, item);
 					AddToTree(item, r, item.QueryInterval);
 				}
-			} else if(IndexProperties.Contains(e.PropertyName) && !registerLocker.IsLocked) {
+			} else if((IndexProperties.Contains(e.PropertyName) || item.Type == AppointmentType.Pattern && PatternDataProperties.Contains(e.PropertyName)) && !registerLocker.IsLocked) {
 				Unregister(item);
 				Register(item);
 			}

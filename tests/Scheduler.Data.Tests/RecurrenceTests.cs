@@ -120,4 +120,16 @@ public class RecurrenceTests {
 		var range = Assert.Single(VisibleIntervalsHelper.CreateAllAppointmentsIntervals(new[] { longOne, lastStarting }));
 		Assert.Equal(new DateTimeRange(D(2024, 1, 1), D(2024, 1, 6)), range);
 	}
+
+	[Fact]
+	public void OccurrencesFollowThePatternsData() {
+		var (storage, pattern) = Pattern(D(2024, 1, 1), TimeSpan.FromHours(1), r => r.Type = RecurrenceType.Daily);
+		var range = new DateTimeRange(D(2024, 1, 1, 0), D(2024, 1, 3, 0));
+		Assert.All(storage.GetAppointments(range), x => Assert.Equal("series", x.Subject));
+
+		pattern.Subject = "renamed";
+		pattern.LabelId = 3;
+
+		Assert.All(storage.GetAppointments(range), x => Assert.Equal(("renamed", (object)3), (x.Subject, x.LabelId)));
+	}
 }
