@@ -146,6 +146,16 @@ namespace TreeView.Tests {
 			Assert.Empty(tree.CheckedItems);
 		}
 		[Fact]
+		public void CheckBoxTapChecksItsNode() {
+			var tree = T.Tree(T.Nested());
+			tree.ShowCheckBoxes = true;
+			var box = new TreeNodeCheckBox { BindingContext = T.Node(tree, "B") };
+			box.IsChecked = true;
+			Assert.True(T.Node(tree, "B").IsChecked);
+			T.Node(tree, "B").IsChecked = false;
+			Assert.False(box.IsChecked);
+		}
+		[Fact]
 		public void RecursiveCheckingSpreadsDownAndUp() {
 			var tree = T.Tree(T.Nested());
 			tree.AllowRecursiveNodeChecking = true;
