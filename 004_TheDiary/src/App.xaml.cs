@@ -3,6 +3,7 @@ using System.IdentityModel.Tokens.Jwt;
 using Microsoft.IdentityModel.Tokens;
 using System.Threading.Tasks;
 using System.Diagnostics;
+using TheDiary.Views;
 
 namespace TheDiary;
 

@@ -13,7 +13,6 @@ namespace TheDiary
             Routing.RegisterRoute(nameof(LoginPage), typeof(Views.LoginPage));
             Routing.RegisterRoute(nameof(Views.RegisterPage), typeof(Views.RegisterPage));
             Routing.RegisterRoute(nameof(Views.VerificationPage), typeof(Views.VerificationPage));
-            Routing.RegisterRoute("Home", typeof(Views.DefaultPage));
             Routing.RegisterRoute(nameof(PostDetailPage), typeof(PostDetailPage));
             Routing.RegisterRoute(nameof(ProfilePage), typeof(ProfilePage));
         }

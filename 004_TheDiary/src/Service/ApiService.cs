@@ -21,7 +21,7 @@ namespace TheDiary.Service
     public class ApiService
     {
         private readonly HttpClient _httpClient;
-        private readonly string _baseApiUrl = "https://api.diary-backend.example/api";
+        private readonly string _baseApiUrl = Environment.GetEnvironmentVariable("DIARY_API_URL") ?? "https://api.diary-backend.example/api";
 
         public ApiService()
         {
@@ -545,7 +545,7 @@ namespace TheDiary.Service
         /// <summary>
         /// Like/Unlike einen Post
         /// </summary>
-        public async Task<ValueTuple<bool, int>> TogglePostLikeAsync(int postId)
+        public async Task<(bool isLiked, int newLikeCount)> TogglePostLikeAsync(int postId)
         {
             if (!EnsureTokenValid())
             {

@@ -4,7 +4,7 @@
  * Adding a user moves them from the results into SelectedRecipients, while removing only drops
  * them from the selection. An invitation first asks the service for a link for the typed address,
  * then offers to copy it or share it. Confirming sends a copy of the selection through
- * MessagingCenter and pops the page.
+ * WeakReferenceMessenger and pops the page.
  */
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
@@ -18,6 +18,7 @@ using Microsoft.Maui.ApplicationModel.DataTransfer;
 using System.Linq;
 using System.Collections.Generic;
 using System;
+using CommunityToolkit.Mvvm.Messaging;
 
 namespace TheDiary.Views;
 
@@ -214,9 +215,9 @@ public partial class RecipientSelectionPage : ContentPage, INotifyPropertyChange
     private async Task ConfirmSelection()
     {
         // ToList passes a snapshot, so the receiver's list does not change if this collection
-        // changes later. Subscribers must listen for "RecipientsSelected" with this page type as
-        // the sender.
-        MessagingCenter.Send(this, "RecipientsSelected", SelectedRecipients.ToList());
+        // changes later. Subscribers must register for a List<UserProfileDto> with the token
+        // "RecipientsSelected".
+        WeakReferenceMessenger.Default.Send(SelectedRecipients.ToList(), "RecipientsSelected");
         await Navigation.PopAsync();
     }
 
