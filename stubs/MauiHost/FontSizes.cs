@@ -11,13 +11,13 @@ namespace MauiHost
         public double GetNamedSize(NamedSize size, Type targetElementType, bool useOldSizes) => size switch
         {
             NamedSize.Micro => 10,
-            NamedSize.Small => 14,
-            NamedSize.Medium => 17,
-            NamedSize.Large => 22,
+            NamedSize.Small => 12,
+            NamedSize.Medium => 16,
+            NamedSize.Large => 20,
             NamedSize.Body => 16,
             NamedSize.Header => 14,
-            NamedSize.Title => 24,
-            NamedSize.Subtitle => 16,
+            NamedSize.Title => 22,
+            NamedSize.Subtitle => 18,
             NamedSize.Caption => 12,
             _ => 14
         };
