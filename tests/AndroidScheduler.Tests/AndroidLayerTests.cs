@@ -225,6 +225,18 @@ namespace AndroidScheduler.Tests {
             var monday = DayOf(update.Arg<JavaInstance>(0).Elements, "4");
             Assert.Equal(new[] { ("a", 18d, 0d, 2d), ("c", 26d, 0d, 2d) }, Appointments(Arg(monday, 4)));
         }
+
+        // Time-zone names from the device's ICU data: the country is appended to the location
+        // unless it is part of it already; a zone of no country keeps its own name.
+        [Fact]
+        public void DataProviderNamesTimeZonesByLocationAndCountry() {
+            DevExpress.Maui.Scheduler.Internal.ISchedulerDataProvider provider = new DevExpress.Maui.Scheduler.Android.Internal.SchedulerDataProvider();
+
+            var zones = provider.GetTimeZones();
+
+            Assert.Equal("Tokyo, Japan", zones["Asia/Tokyo"].RegionInfo);
+            Assert.Equal("UTC", zones["UTC"].RegionInfo);
+        }
     }
 }
 
