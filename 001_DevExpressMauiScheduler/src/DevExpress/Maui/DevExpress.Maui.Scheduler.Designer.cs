@@ -7,7 +7,7 @@ namespace DevExpress.Maui
   {
    public static MauiAppBuilder UseDevExpressScheduler(this MauiAppBuilder builder)
    {
-    return builder;
+    return builder.ConfigureDevExpressHandlers();
    }
   }
  }
