@@ -75,4 +75,16 @@ public class DayViewTests {
         Assert.Equal(TimeSpan.FromHours(10), view.TopRowTime);
         Assert.Equal(TimeSpan.FromHours(23.5), view.BottomRowTime);
     }
+
+    [Theory]
+    [InlineData(TimeIndicatorVisibility.Never, 0, false)]
+    [InlineData(TimeIndicatorVisibility.Always, 3, true)]
+    [InlineData(TimeIndicatorVisibility.TodayView, 0, true)]
+    [InlineData(TimeIndicatorVisibility.TodayView, 3, false)]
+    public void TheTimeIndicatorShowsAsItsVisibilityAndTheShownDaysSay(TimeIndicatorVisibility visibility, int daysFromToday, bool visible) {
+        var view = Start(new DayView { DataStorage = Storage(), Start = DateTime.Today.AddDays(daysFromToday) });
+        view.TimeIndicatorVisibility = visibility;
+
+        Assert.Equal(visible, Day(view).IsTimeIndicatorVisible);
+    }
 }

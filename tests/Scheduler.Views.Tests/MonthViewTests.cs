@@ -54,4 +54,15 @@ public class MonthViewTests {
         Assert.Equal(new[] { 11, 18, 25 }, Month(view).Weeks.Select(x => x.Interval.Start.Day));
         Assert.Same(secondWeek, Month(view).Weeks[0]);
     }
+
+    [Fact]
+    public void WithWorkDaysOnlyEachWeekShowsItsWorkDays() {
+        var view = Start(new MonthView { DataStorage = Storage(), FirstDayOfWeek = DayOfWeek.Monday, WeekCount = 2, Start = Monday, ShowWorkDaysOnly = true });
+        Flush(view);
+        var data = Month(view);
+
+        Assert.Equal(5, data.WeekDayCount);
+        Assert.Equal(new[] { 4, 5, 6, 7, 8 }, data.Weeks[0].Cells.Select(x => x.Date.Day));
+        Assert.Equal(new DateTimeRange(Monday, Monday.AddDays(5)), data.Weeks[0].Interval);
+    }
 }
