@@ -252,8 +252,25 @@ namespace DevExpress.Maui.Scheduler {
 			}
 			if(e.PropertyName == nameof(AppointmentItem.Type) && occurrence.IsException) {
 				occurrence.PropertyChanged -= OnOccurrencePropertyChanged;
+				if(IsBound && Mappings != null && occurrence.SourceObject == null)
+					BindToNewSourceObject(occurrence);
 				Add(occurrence);
 			}
+		}
+		/// <summary>
+		/// A bound collection keeps an exception as a new source object: a helper item bound to
+		/// that object writes the exception's data into it, and the exception is then bound to it.
+		/// </summary>
+		void BindToNewSourceObject(AppointmentItem exception) {
+			object sourceObject = CreateSourceObject();
+			var writer = new AppointmentItem();
+			writer.Init(DataStorage, exception.TimeZoneEngine, SavingMode);
+			writer.Bind(sourceObject, Mappings);
+			AppointmentItem.CopyProperties(exception, writer, exception.Start, exception.End);
+			writer.Type = exception.Type;
+			writer.SetPatternReference(exception.RecurrenceInfoId, exception.RecurrenceIndex);
+			writer.Bind(null, null);
+			exception.Bind(sourceObject, Mappings);
 		}
 	}
 }

@@ -95,6 +95,27 @@ public class DataSourceTests {
 		Assert.Equal(3, reloaded.GetAppointments(new DateTimeRange(Day, Day.AddDays(30))).Count());
 	}
 
+	[Fact]
+	public void ExceptionsOfABoundSeriesAreStoredAndReadBack() {
+		var meetings = new ObservableCollection<Meeting>();
+		var storage = new SchedulerDataStorage();
+		storage.DataSource = new DataSource { AppointmentsSource = meetings, AppointmentMappings = Mappings() };
+		var pattern = storage.CreateAppointmentItem();
+		pattern.Start = Day.AddHours(9);
+		pattern.End = Day.AddHours(10);
+		pattern.Type = AppointmentType.Pattern;
+		storage.AppointmentItems.Add(pattern);
+
+		storage.GetOccurrenceOrException(pattern, 1).Subject = "changed";
+		storage.RemoveAppointment(storage.GetOccurrenceOrException(pattern, 2));
+
+		Assert.Equal(new[] { 1, 3, 4 }, meetings.Select(x => x.Kind));
+		var reloaded = new SchedulerDataStorage();
+		reloaded.DataSource = new DataSource { AppointmentsSource = new ObservableCollection<Meeting>(meetings), AppointmentMappings = Mappings() };
+		Assert.Equal(new[] { (Day.AddHours(9), ""), (Day.AddDays(1).AddHours(9), "changed"), (Day.AddDays(3).AddHours(9), "") },
+			reloaded.GetAppointments(new DateTimeRange(Day, Day.AddDays(4))).Select(x => (x.Start, x.Subject)));
+	}
+
 	class TitleConverter : IValueConverter {
 		public object LastParameter;
 		public object Convert(object value, Type targetType, object parameter, CultureInfo culture) {
