@@ -69,7 +69,7 @@ namespace TheDiary.Service
                     // caller receives false and its fallback value before the login page appears.
                     MainThread.BeginInvokeOnMainThread(async () =>
                     {
-                        await Shell.Current.GoToAsync("//LoginPage");
+                        if (Shell.Current.CurrentPage is not Views.LoginPage) await Shell.Current.GoToAsync("LoginPage");
                     });
                     return false;
                 }
@@ -83,7 +83,7 @@ namespace TheDiary.Service
                 Preferences.Remove("isLoggedIn");
                 MainThread.BeginInvokeOnMainThread(async () =>
                 {
-                    await Shell.Current.GoToAsync("//LoginPage");
+                    if (Shell.Current.CurrentPage is not Views.LoginPage) await Shell.Current.GoToAsync("LoginPage");
                 });
                 return false;
             }
@@ -186,6 +186,9 @@ namespace TheDiary.Service
             {
                 var responseBody = await response.Content.ReadAsStringAsync();
                 var result = JsonSerializer.Deserialize<Dictionary<string, string>>(responseBody);
+                // A verified account is signed in with the token the answer carries, as after login.
+                if (result != null && result.TryGetValue("token", out var token) && !string.IsNullOrEmpty(token))
+                    Preferences.Set("authToken", token);
                 // Throws KeyNotFoundException when the success body has no "message" key.
                 return result?["message"];
             }
@@ -1013,7 +1016,7 @@ namespace TheDiary.Service
                     {
                         Preferences.Remove("authToken");
                         Preferences.Remove("isLoggedIn");
-                        await Shell.Current.GoToAsync("//LoginPage");
+                        if (Shell.Current.CurrentPage is not Views.LoginPage) await Shell.Current.GoToAsync("LoginPage");
                     });
                 }
 

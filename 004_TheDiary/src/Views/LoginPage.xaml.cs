@@ -42,7 +42,8 @@ public partial class LoginPage : ContentPage
         {
             if (ex.Message.Contains("Email not verified"))
             {
-                await Shell.Current.GoToAsync("VerificationPage" + $"?email={System.Web.HttpUtility.UrlEncode(email)}");
+                // Shell URL-decodes a string query value once, so the address goes in encoded once.
+                await Shell.Current.GoToAsync("VerificationPage", new Dictionary<string, object> { ["email"] = Uri.EscapeDataString(email) });
             }
             
             StatusLabel.Text = "Ein Fehler ist aufgetreten: " + ex.Message;

@@ -100,7 +100,6 @@ public partial class MessagesPage : ContentPage, INotifyPropertyChanged
     public MessagesPage()
     {
         InitializeComponent();
-        BindingContext = this;
         SendMessageCommand = new Command(async () => await SendMessage());
         OpenConversationCommand = new Command<ConversationItem>(async conv => await OpenConversation(conv));
         // Only the view and title are switched back; RecipientId and Messages keep their last
@@ -110,6 +109,7 @@ public partial class MessagesPage : ContentPage, INotifyPropertyChanged
             ShowChat = false;
             PageTitle = "Nachrichten";
         });
+        BindingContext = this;
         LoadCurrentUserId();
     }
 

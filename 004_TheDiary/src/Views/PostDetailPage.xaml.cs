@@ -40,8 +40,8 @@ namespace TheDiary.Views
         public ICommand DeleteCommand { get; }
 
         /// <summary>
-        /// Shell assigns this from the PostId query parameter, and every assignment starts a load
-        /// without awaiting it, so load errors surface only through LoadDataAsync's own alert.
+        /// Shell assigns this from the PostId query parameter before the page appears; OnAppearing
+        /// then loads the post.
         /// </summary>
         public int PostId
         {
@@ -49,7 +49,6 @@ namespace TheDiary.Views
             set
             {
                 _postId = value;
-                _ = LoadDataAsync();
             }
         }
 
@@ -435,7 +434,7 @@ namespace TheDiary.Views
             if (Post?.User == null) return;
 
             // The author's id goes to the messages page as RecipientId.
-            await Shell.Current.GoToAsync($"MessagesPage?RecipientId={Post.User.UserId}");
+            await Shell.Current.GoToAsync($"//Messages?RecipientId={Post.User.UserId}");
         }
     }
 }

@@ -68,10 +68,6 @@ public partial class RecipientSelectionPage : ContentPage, INotifyPropertyChange
     public RecipientSelectionPage()
     {
         InitializeComponent();
-        // The page is its own binding source, so the XAML paths name the properties and commands
-        // declared here.
-        BindingContext = this;
-
         SearchUsersCommand = new Command(async () => await SearchUsers());
         AddRecipientCommand = new Command<UserProfileDto>(AddRecipient);
         RemoveRecipientCommand = new Command<UserProfileDto>(RemoveRecipient);
@@ -79,6 +75,9 @@ public partial class RecipientSelectionPage : ContentPage, INotifyPropertyChange
         ConfirmSelectionCommand = new Command(async () => await ConfirmSelection());
         CopyInvitationLinkCommand = new Command<string>(async (link) => await CopyInvitationLink(link));
         ShareInvitationLinkCommand = new Command<string>(async (link) => await ShareInvitationLink(link));
+        // The page is its own binding source, so the XAML paths name the properties and commands
+        // declared here; it is set after the commands exist so the first binding pass finds them.
+        BindingContext = this;
     }
 
     private async Task SendInvitation()
@@ -133,6 +132,8 @@ public partial class RecipientSelectionPage : ContentPage, INotifyPropertyChange
     {
         try
         {
+            // The buttons pass no link: one is then created for the typed address.
+            invitationLink ??= await _apiService.CreateInvitationLinkAsync(InvitationEmail);
             await Clipboard.SetTextAsync(invitationLink);
             await DisplayAlert("Erfolg", "Einladungslink wurde in die Zwischenablage kopiert!", "OK");
         }
@@ -146,6 +147,7 @@ public partial class RecipientSelectionPage : ContentPage, INotifyPropertyChange
     {
         try
         {
+            invitationLink ??= await _apiService.CreateInvitationLinkAsync(InvitationEmail);
             var message = $"Hey! Ich lade dich zu The Diary ein. Registriere dich hier: {invitationLink}";
             
             // The link goes in twice: inside the message text and as the request's Uri.

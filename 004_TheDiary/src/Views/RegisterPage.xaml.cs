@@ -8,7 +8,6 @@ using System;
 using TheDiary.Service; // Namespace Ihres Services
 using TheDiary.Models;
 using System.Text.Json;
-using System.Web; // Für HttpUtility.UrlEncode
 
 namespace TheDiary.Views;
 
@@ -65,7 +64,8 @@ public partial class RegisterPage : ContentPage
 
             if (success)
             {
-                await Shell.Current.GoToAsync(nameof(VerificationPage) + $"?email={HttpUtility.UrlEncode(email)}");
+                // Shell URL-decodes a string query value once, so the address goes in encoded once.
+                await Shell.Current.GoToAsync(nameof(VerificationPage), new Dictionary<string, object> { ["email"] = Uri.EscapeDataString(email) });
             }
             else
             {

@@ -123,7 +123,7 @@ namespace TheDiary.Views
                 // A null or empty page stops further paging and leaves _currentPage unchanged.
                 if (newPosts == null || !newPosts.Any())
                 {
-                    _hasMoreData = false;
+                    HasMoreData = false;
                     return;
                 }
 
