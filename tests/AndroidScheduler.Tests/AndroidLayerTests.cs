@@ -237,6 +237,24 @@ namespace AndroidScheduler.Tests {
             Assert.Equal("Tokyo, Japan", zones["Asia/Tokyo"].RegionInfo);
             Assert.Equal("UTC", zones["UTC"].RegionInfo);
         }
+
+        // Disconnecting the handler releases the native view's resources and stops passing the
+        // view's requests on to it (a new appointment asks for an idle moment only while connected).
+        [Fact]
+        public void DisconnectedHandlerReleasesTheNativeViewAndStopsPassingRequests() {
+            var storage = Storage((Monday.AddHours(9), 60, "a"));
+            var view = new DayView { DataStorage = storage, Start = Monday };
+            var native = Show(view, out var handler);
+            var added = storage.CreateAppointmentItem();
+            added.Start = Monday.AddHours(13);
+            added.End = Monday.AddHours(14);
+
+            handler.DisconnectHandler();
+            storage.AppointmentItems.Add(added);
+
+            Assert.Single(native.CallsOf("releaseResources"));
+            Assert.Single(native.CallsOf("requestIdle"));
+        }
     }
 }
 
