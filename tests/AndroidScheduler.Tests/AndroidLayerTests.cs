@@ -36,14 +36,15 @@ namespace AndroidScheduler.Tests {
             return storage;
         }
 
-        // Places the view in an app on the host stand-in and makes its handler as a platform
+        // Places the view in an app on the host stand-in, built with the scheduler's builder hook,
+        // and makes its handler as a platform
         // renderer would; returns the Java object of the native view.
         static JavaInstance Show(ViewBase view) => Show(view, out _);
         static JavaInstance Show(ViewBase view, out IViewHandler handler) {
             var hosted = MauiHost.HostStart.Start(() => {
                 var builder = MauiApp.CreateBuilder();
                 builder.UseMauiApp(_ => new App { Content = view });
-                DevExpress.Maui.DevExpressHandlers.ConfigureDevExpressHandlers(builder);
+                DevExpress.Maui.MauiAppBuilderExtensions_Scheduler.UseDevExpressScheduler(builder);
                 return builder.Build();
             });
             handler = (IViewHandler)view.ToHandler(hosted.Window.Handler.MauiContext);
