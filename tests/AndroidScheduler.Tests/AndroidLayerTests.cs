@@ -37,8 +37,7 @@ namespace AndroidScheduler.Tests {
         }
 
         // Places the view in an app on the host stand-in, built with the scheduler's builder hook,
-        // and makes its handler as a platform
-        // renderer would; returns the Java object of the native view.
+        // and makes its handler as a platform renderer would; returns the native view's Java object.
         static JavaInstance Show(ViewBase view) => Show(view, out _);
         static JavaInstance Show(ViewBase view, out IViewHandler handler) {
             var hosted = MauiHost.HostStart.Start(() => {
