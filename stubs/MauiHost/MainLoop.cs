@@ -26,6 +26,7 @@ namespace MauiHost
         private int _threadId;
         private bool _quit;
         private int _delayed;
+        private int _operations;
 
         private MainLoop()
         {
@@ -147,8 +148,9 @@ namespace MauiHost
             => Pump(condition, timeout, null);
 
         /// <summary>
-        /// Pumps the loop until nothing has been queued for the quiet period (default 300 ms) or
-        /// the timeout (default 30 s) passes. Returns true when the loop went idle.
+        /// Pumps the loop until it is idle or the timeout (default 30 s) passes: nothing queued
+        /// or delayed for the quiet period (default 300 ms) and no async void method (event
+        /// handler, command, OnAppearing) of the main thread still running. Returns true when idle.
         /// </summary>
         public bool RunUntilIdle(TimeSpan? quiet = null, TimeSpan? timeout = null)
             => Pump(() => false, timeout ?? TimeSpan.FromSeconds(30), quiet ?? TimeSpan.FromMilliseconds(300));
@@ -169,7 +171,8 @@ namespace MauiHost
                         next = _queue.Dequeue();
                     else
                     {
-                        if (quiet.HasValue && idle.Elapsed >= quiet.Value && Volatile.Read(ref _delayed) == 0)
+                        if (quiet.HasValue && idle.Elapsed >= quiet.Value && Volatile.Read(ref _delayed) == 0
+                            && Volatile.Read(ref _operations) == 0)
                             return true;
                         if (timeout != Timeout.InfiniteTimeSpan && total.Elapsed >= timeout)
                             return condition();
@@ -218,6 +221,11 @@ namespace MauiHost
             }
 
             public override SynchronizationContext CreateCopy() => this;
+
+            // Called by async void methods when they start and when they end.
+            public override void OperationStarted() => Interlocked.Increment(ref _loop._operations);
+
+            public override void OperationCompleted() => Interlocked.Decrement(ref _loop._operations);
         }
 
         private sealed class LoopTimer : IDispatcherTimer
