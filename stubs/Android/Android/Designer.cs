@@ -1,5 +1,5 @@
-// Stand-in for the app-wide resource designer assembly: the base of the libraries' Resource
-// classes, with the resource ids the code reads.
+// Stand-in for the app-wide resource designer assembly: the bases of the libraries' and the
+// apps' Resource classes, with the resource ids the code reads.
 namespace _Microsoft.Android.Resource.Designer
 {
 	public class Resource
@@ -10,5 +10,11 @@ namespace _Microsoft.Android.Resource.Designer
 		{
 			public const int logicalIndex = 0x7f080001;
 		}
+	}
+
+	/// <summary>The base of an app's Resource class.</summary>
+	public class ResourceConstant
+	{
+		public ResourceConstant () { }
 	}
 }
