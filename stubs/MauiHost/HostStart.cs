@@ -144,7 +144,7 @@ namespace MauiHost
         }
     }
 
-    /// <summary>A handler without a platform view: it only carries the MauiContext.</summary>
+    /// <summary>A handler without a platform view: it carries the MauiContext and ends stack navigations.</summary>
     internal sealed class ContextHandler : IViewHandler
     {
         public ContextHandler(IMauiContext context) => MauiContext = context;
@@ -162,7 +162,12 @@ namespace MauiHost
         public void SetMauiContext(IMauiContext mauiContext) => MauiContext = mauiContext;
         public void SetVirtualView(IElement view) => VirtualView = view;
         public void UpdateValue(string property) { }
-        public void Invoke(string command, object args = null) { }
+        /// <summary>A navigation page asks its platform view to show a new stack; it is shown at once.</summary>
+        public void Invoke(string command, object args = null)
+        {
+            if (command == nameof(IStackNavigation.RequestNavigation) && args is NavigationRequest request && VirtualView is IStackNavigation navigation)
+                MainLoop.Current.Dispatch(() => navigation.NavigationFinished(request.NavigationStack));
+        }
         public void DisconnectHandler() => VirtualView = null;
     }
 }
