@@ -108,7 +108,7 @@ namespace Diary.Tests
         public static void Do(this HostedApp app, Action action)
         {
             app.Loop.Dispatch(action);
-            app.Loop.RunUntilIdle();
+            app.Loop.RunUntilIdle(TimeSpan.FromMilliseconds(100));
         }
 
         public static void Go(this HostedApp app, string route) => app.Do(() => _ = app.Shell.GoToAsync(route));
