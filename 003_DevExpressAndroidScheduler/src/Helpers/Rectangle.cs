@@ -3,7 +3,6 @@ using Android.Runtime;
 using Java.Interop;
 
 namespace DevExpress.Android.Scheduler.Helpers {
-	// Metadata.xml XPath class reference: path="/api/package[@name='com.devexpress.scheduler.helpers']/class[@name='Rectangle']"
 	[global::Android.Runtime.Register ("com/devexpress/scheduler/helpers/Rectangle", DoNotGenerateAcw=true)]
 	public class Rectangle : global::Java.Lang.Object {
 		static readonly JniPeerMembers _members = new XAPeerMembers ("com/devexpress/scheduler/helpers/Rectangle", typeof (Rectangle));

@@ -3,7 +3,6 @@ using Android.Runtime;
 using Java.Interop;
 
 namespace DevExpress.Android.Scheduler.Helpers {
-	// Metadata.xml XPath class reference: path="/api/package[@name='com.devexpress.scheduler.helpers']/class[@name='Size']"
 	[global::Android.Runtime.Register ("com/devexpress/scheduler/helpers/Size", DoNotGenerateAcw=true)]
 	public class Size : global::Java.Lang.Object {
 		static readonly JniPeerMembers _members = new XAPeerMembers ("com/devexpress/scheduler/helpers/Size", typeof (Size));

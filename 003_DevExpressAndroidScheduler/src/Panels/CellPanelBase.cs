@@ -3,7 +3,6 @@ using Android.Runtime;
 using Java.Interop;
 
 namespace DevExpress.Android.Scheduler.Panels {
-	// Metadata.xml XPath class reference: path="/api/package[@name='com.devexpress.scheduler.panels']/class[@name='CellPanelBase']"
 	[global::Android.Runtime.Register ("com/devexpress/scheduler/panels/CellPanelBase", DoNotGenerateAcw=true)]
 	public abstract class CellPanelBase : global::DevExpress.Android.Scheduler.Panels.CellAwarePanelBase {
 		static readonly JniPeerMembers _members = new XAPeerMembers ("com/devexpress/scheduler/panels/CellPanelBase", typeof (CellPanelBase));

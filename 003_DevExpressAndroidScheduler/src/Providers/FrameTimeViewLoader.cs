@@ -3,7 +3,6 @@ using Android.Runtime;
 using Java.Interop;
 
 namespace DevExpress.Android.Scheduler.Providers {
-	// Metadata.xml XPath class reference: path="/api/package[@name='com.devexpress.scheduler.providers']/class[@name='FrameTimeViewLoader']"
 	[global::Android.Runtime.Register ("com/devexpress/scheduler/providers/FrameTimeViewLoader", DoNotGenerateAcw=true)]
 	public class FrameTimeViewLoader : global::Java.Lang.Object, global::DevExpress.Android.Scheduler.Providers.IViewLoader {
 		static readonly JniPeerMembers _members = new XAPeerMembers ("com/devexpress/scheduler/providers/FrameTimeViewLoader", typeof (FrameTimeViewLoader));

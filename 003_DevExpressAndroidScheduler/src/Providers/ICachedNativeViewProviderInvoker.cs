@@ -4,7 +4,6 @@ using Java.Interop;
 
 namespace DevExpress.Android.Scheduler.Providers
 {
-	// Metadata.xml XPath interface reference: path="/api/package[@name='com.devexpress.scheduler.providers']/interface[@name='CachedNativeViewProvider']"
 	[global::Android.Runtime.Register ("com/devexpress/scheduler/providers/CachedNativeViewProvider", DoNotGenerateAcw=true)]
 	internal class ICachedNativeViewProviderInvoker : global::Java.Lang.Object, global::DevExpress.Android.Scheduler.Providers.ICachedNativeViewProvider {
 		static readonly global::Java.Interop.JniPeerMembers _members_com_devexpress_scheduler_providers_CachedNativeViewProvider = new XAPeerMembers ("com/devexpress/scheduler/providers/CachedNativeViewProvider", typeof (ICachedNativeViewProviderInvoker));

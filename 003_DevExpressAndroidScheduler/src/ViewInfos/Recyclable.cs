@@ -3,7 +3,6 @@ using Android.Runtime;
 using Java.Interop;
 
 namespace DevExpress.Android.Scheduler.ViewInfos {
-	// Metadata.xml XPath class reference: path="/api/package[@name='com.devexpress.scheduler.viewInfos']/class[@name='Recyclable']"
 	[global::Android.Runtime.Register ("com/devexpress/scheduler/viewInfos/Recyclable", DoNotGenerateAcw=true)]
 	public abstract class Recyclable : global::Java.Lang.Object {
 		static readonly JniPeerMembers _members = new XAPeerMembers ("com/devexpress/scheduler/viewInfos/Recyclable", typeof (Recyclable));

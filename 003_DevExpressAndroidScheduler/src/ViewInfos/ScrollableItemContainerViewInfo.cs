@@ -3,7 +3,6 @@ using Android.Runtime;
 using Java.Interop;
 
 namespace DevExpress.Android.Scheduler.ViewInfos {
-	// Metadata.xml XPath class reference: path="/api/package[@name='com.devexpress.scheduler.viewInfos']/class[@name='ScrollableItemContainerViewInfo']"
 	[global::Android.Runtime.Register ("com/devexpress/scheduler/viewInfos/ScrollableItemContainerViewInfo", DoNotGenerateAcw=true)]
 	public abstract class ScrollableItemContainerViewInfo : global::DevExpress.Android.Scheduler.ViewInfos.ItemContainerViewInfo {
 		static readonly JniPeerMembers _members = new XAPeerMembers ("com/devexpress/scheduler/viewInfos/ScrollableItemContainerViewInfo", typeof (ScrollableItemContainerViewInfo));

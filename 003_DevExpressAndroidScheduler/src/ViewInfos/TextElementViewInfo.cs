@@ -3,7 +3,6 @@ using Android.Runtime;
 using Java.Interop;
 
 namespace DevExpress.Android.Scheduler.ViewInfos {
-	// Metadata.xml XPath class reference: path="/api/package[@name='com.devexpress.scheduler.viewInfos']/class[@name='TextElementViewInfo']"
 	[global::Android.Runtime.Register ("com/devexpress/scheduler/viewInfos/TextElementViewInfo", DoNotGenerateAcw=true)]
 	public class TextElementViewInfo : global::DevExpress.Android.Scheduler.ViewInfos.Recyclable {
 		static readonly JniPeerMembers _members = new XAPeerMembers ("com/devexpress/scheduler/viewInfos/TextElementViewInfo", typeof (TextElementViewInfo));

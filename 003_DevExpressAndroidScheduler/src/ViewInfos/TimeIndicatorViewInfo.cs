@@ -3,7 +3,6 @@ using Android.Runtime;
 using Java.Interop;
 
 namespace DevExpress.Android.Scheduler.ViewInfos {
-	// Metadata.xml XPath class reference: path="/api/package[@name='com.devexpress.scheduler.viewInfos']/class[@name='TimeIndicatorViewInfo']"
 	[global::Android.Runtime.Register ("com/devexpress/scheduler/viewInfos/TimeIndicatorViewInfo", DoNotGenerateAcw=true)]
 	public class TimeIndicatorViewInfo : global::DevExpress.Android.Scheduler.ViewInfos.Recyclable {
 		static readonly JniPeerMembers _members = new XAPeerMembers ("com/devexpress/scheduler/viewInfos/TimeIndicatorViewInfo", typeof (TimeIndicatorViewInfo));

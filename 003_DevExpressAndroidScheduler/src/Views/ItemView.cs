@@ -3,7 +3,6 @@ using Android.Runtime;
 using Java.Interop;
 
 namespace DevExpress.Android.Scheduler.Views {
-	// Metadata.xml XPath class reference: path="/api/package[@name='com.devexpress.scheduler.views']/class[@name='ItemView']"
 	[global::Android.Runtime.Register ("com/devexpress/scheduler/views/ItemView", DoNotGenerateAcw=true)]
 	public class ItemView : global::Android.Views.View {
 		static readonly JniPeerMembers _members = new XAPeerMembers ("com/devexpress/scheduler/views/ItemView", typeof (ItemView));

@@ -3,7 +3,6 @@ using Android.Runtime;
 using Java.Interop;
 
 namespace DevExpress.Android.Scheduler.Views {
-	// Metadata.xml XPath class reference: path="/api/package[@name='com.devexpress.scheduler.views']/class[@name='MonthView']"
 	[global::Android.Runtime.Register ("com/devexpress/scheduler/views/MonthView", DoNotGenerateAcw=true)]
 	public class MonthView : global::DevExpress.Android.Scheduler.Views.ViewBase {
 		static readonly JniPeerMembers _members = new XAPeerMembers ("com/devexpress/scheduler/views/MonthView", typeof (MonthView));

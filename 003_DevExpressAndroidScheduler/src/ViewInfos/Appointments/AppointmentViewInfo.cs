@@ -3,7 +3,6 @@ using Android.Runtime;
 using Java.Interop;
 
 namespace DevExpress.Android.Scheduler.ViewInfos.Appointments {
-	// Metadata.xml XPath class reference: path="/api/package[@name='com.devexpress.scheduler.viewInfos.appointments']/class[@name='AppointmentViewInfo']"
 	[global::Android.Runtime.Register ("com/devexpress/scheduler/viewInfos/appointments/AppointmentViewInfo", DoNotGenerateAcw=true)]
 	public class AppointmentViewInfo : global::DevExpress.Android.Scheduler.ViewInfos.ItemViewInfo {
 		static readonly JniPeerMembers _members = new XAPeerMembers ("com/devexpress/scheduler/viewInfos/appointments/AppointmentViewInfo", typeof (AppointmentViewInfo));

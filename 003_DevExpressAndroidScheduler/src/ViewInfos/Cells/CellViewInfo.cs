@@ -3,7 +3,6 @@ using Android.Runtime;
 using Java.Interop;
 
 namespace DevExpress.Android.Scheduler.ViewInfos.Cells {
-	// Metadata.xml XPath class reference: path="/api/package[@name='com.devexpress.scheduler.viewInfos.cells']/class[@name='CellViewInfo']"
 	[global::Android.Runtime.Register ("com/devexpress/scheduler/viewInfos/cells/CellViewInfo", DoNotGenerateAcw=true)]
 	public class CellViewInfo : global::DevExpress.Android.Scheduler.ViewInfos.ItemViewInfo {
 		static readonly JniPeerMembers _members = new XAPeerMembers ("com/devexpress/scheduler/viewInfos/cells/CellViewInfo", typeof (CellViewInfo));

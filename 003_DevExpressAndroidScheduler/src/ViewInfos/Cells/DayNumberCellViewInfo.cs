@@ -3,7 +3,6 @@ using Android.Runtime;
 using Java.Interop;
 
 namespace DevExpress.Android.Scheduler.ViewInfos.Cells {
-	// Metadata.xml XPath class reference: path="/api/package[@name='com.devexpress.scheduler.viewInfos.cells']/class[@name='DayNumberCellViewInfo']"
 	[global::Android.Runtime.Register ("com/devexpress/scheduler/viewInfos/cells/DayNumberCellViewInfo", DoNotGenerateAcw=true)]
 	public class DayNumberCellViewInfo : global::DevExpress.Android.Scheduler.ViewInfos.Cells.CellViewInfo {
 		static readonly JniPeerMembers _members = new XAPeerMembers ("com/devexpress/scheduler/viewInfos/cells/DayNumberCellViewInfo", typeof (DayNumberCellViewInfo));

@@ -3,7 +3,6 @@ using Android.Runtime;
 using Java.Interop;
 
 namespace DevExpress.Android.Scheduler.ViewInfos.Cells {
-	// Metadata.xml XPath class reference: path="/api/package[@name='com.devexpress.scheduler.viewInfos.cells']/class[@name='MonthCellViewInfo']"
 	[global::Android.Runtime.Register ("com/devexpress/scheduler/viewInfos/cells/MonthCellViewInfo", DoNotGenerateAcw=true)]
 	public class MonthCellViewInfo : global::DevExpress.Android.Scheduler.ViewInfos.Cells.DayNumberCellViewInfo {
 		static readonly JniPeerMembers _members = new XAPeerMembers ("com/devexpress/scheduler/viewInfos/cells/MonthCellViewInfo", typeof (MonthCellViewInfo));

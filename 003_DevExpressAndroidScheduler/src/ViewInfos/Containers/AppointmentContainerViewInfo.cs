@@ -3,7 +3,6 @@ using Android.Runtime;
 using Java.Interop;
 
 namespace DevExpress.Android.Scheduler.ViewInfos.Containers {
-	// Metadata.xml XPath class reference: path="/api/package[@name='com.devexpress.scheduler.viewInfos.containers']/class[@name='AppointmentContainerViewInfo']"
 	[global::Android.Runtime.Register ("com/devexpress/scheduler/viewInfos/containers/AppointmentContainerViewInfo", DoNotGenerateAcw=true)]
 	public class AppointmentContainerViewInfo : global::DevExpress.Android.Scheduler.ViewInfos.ScrollableItemContainerViewInfo {
 		static readonly JniPeerMembers _members = new XAPeerMembers ("com/devexpress/scheduler/viewInfos/containers/AppointmentContainerViewInfo", typeof (AppointmentContainerViewInfo));

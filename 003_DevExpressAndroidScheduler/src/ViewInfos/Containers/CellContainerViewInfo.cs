@@ -3,7 +3,6 @@ using Android.Runtime;
 using Java.Interop;
 
 namespace DevExpress.Android.Scheduler.ViewInfos.Containers {
-	// Metadata.xml XPath class reference: path="/api/package[@name='com.devexpress.scheduler.viewInfos.containers']/class[@name='CellContainerViewInfo']"
 	[global::Android.Runtime.Register ("com/devexpress/scheduler/viewInfos/containers/CellContainerViewInfo", DoNotGenerateAcw=true)]
 	public class CellContainerViewInfo : global::DevExpress.Android.Scheduler.ViewInfos.ScrollableItemContainerViewInfo {
 		static readonly JniPeerMembers _members = new XAPeerMembers ("com/devexpress/scheduler/viewInfos/containers/CellContainerViewInfo", typeof (CellContainerViewInfo));

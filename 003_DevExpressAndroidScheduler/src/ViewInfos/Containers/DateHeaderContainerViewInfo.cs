@@ -3,7 +3,6 @@ using Android.Runtime;
 using Java.Interop;
 
 namespace DevExpress.Android.Scheduler.ViewInfos.Containers {
-	// Metadata.xml XPath class reference: path="/api/package[@name='com.devexpress.scheduler.viewInfos.containers']/class[@name='DateHeaderContainerViewInfo']"
 	[global::Android.Runtime.Register ("com/devexpress/scheduler/viewInfos/containers/DateHeaderContainerViewInfo", DoNotGenerateAcw=true)]
 	public class DateHeaderContainerViewInfo : global::DevExpress.Android.Scheduler.ViewInfos.Containers.HeaderContainerViewInfo {
 		static readonly JniPeerMembers _members = new XAPeerMembers ("com/devexpress/scheduler/viewInfos/containers/DateHeaderContainerViewInfo", typeof (DateHeaderContainerViewInfo));

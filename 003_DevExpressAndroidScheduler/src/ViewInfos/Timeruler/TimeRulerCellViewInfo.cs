@@ -3,7 +3,6 @@ using Android.Runtime;
 using Java.Interop;
 
 namespace DevExpress.Android.Scheduler.ViewInfos.Timeruler {
-	// Metadata.xml XPath class reference: path="/api/package[@name='com.devexpress.scheduler.viewInfos.timeruler']/class[@name='TimeRulerCellViewInfo']"
 	[global::Android.Runtime.Register ("com/devexpress/scheduler/viewInfos/timeruler/TimeRulerCellViewInfo", DoNotGenerateAcw=true)]
 	public class TimeRulerCellViewInfo : global::DevExpress.Android.Scheduler.ViewInfos.ItemViewInfo {
 		static readonly JniPeerMembers _members = new XAPeerMembers ("com/devexpress/scheduler/viewInfos/timeruler/TimeRulerCellViewInfo", typeof (TimeRulerCellViewInfo));

@@ -3,7 +3,6 @@ using Android.Runtime;
 using Java.Interop;
 
 namespace DevExpress.Android.Scheduler.ViewInfos.Timeruler {
-	// Metadata.xml XPath class reference: path="/api/package[@name='com.devexpress.scheduler.viewInfos.timeruler']/class[@name='TimeRulerHeaderViewInfo']"
 	[global::Android.Runtime.Register ("com/devexpress/scheduler/viewInfos/timeruler/TimeRulerHeaderViewInfo", DoNotGenerateAcw=true)]
 	public class TimeRulerHeaderViewInfo : global::DevExpress.Android.Scheduler.ViewInfos.Headers.HeaderViewInfo {
 		static readonly JniPeerMembers _members = new XAPeerMembers ("com/devexpress/scheduler/viewInfos/timeruler/TimeRulerHeaderViewInfo", typeof (TimeRulerHeaderViewInfo));

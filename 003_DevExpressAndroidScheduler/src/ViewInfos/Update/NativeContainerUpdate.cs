@@ -3,7 +3,6 @@ using Android.Runtime;
 using Java.Interop;
 
 namespace DevExpress.Android.Scheduler.ViewInfos.Update {
-	// Metadata.xml XPath class reference: path="/api/package[@name='com.devexpress.scheduler.viewInfos.update']/class[@name='NativeContainerUpdate']"
 	[global::Android.Runtime.Register ("com/devexpress/scheduler/viewInfos/update/NativeContainerUpdate", DoNotGenerateAcw=true)]
 	public class NativeContainerUpdate : global::Java.Lang.Object {
 		static readonly JniPeerMembers _members = new XAPeerMembers ("com/devexpress/scheduler/viewInfos/update/NativeContainerUpdate", typeof (NativeContainerUpdate));

@@ -3,7 +3,6 @@ using Android.Runtime;
 using Java.Interop;
 
 namespace DevExpress.Android.Scheduler.Views.Stubs {
-	// Metadata.xml XPath class reference: path="/api/package[@name='com.devexpress.scheduler.views.stubs']/class[@name='SchedulerViewStubBase']"
 	[global::Android.Runtime.Register ("com/devexpress/scheduler/views/stubs/SchedulerViewStubBase", DoNotGenerateAcw=true)]
 	public class SchedulerViewStubBase : global::Android.Views.View {
 		static readonly JniPeerMembers _members = new XAPeerMembers ("com/devexpress/scheduler/views/stubs/SchedulerViewStubBase", typeof (SchedulerViewStubBase));
