@@ -81,7 +81,6 @@ namespace DevExpress.Maui.CollectionView {
         public bool IsScrollBarVisible { get => (bool)GetValue(IsScrollBarVisibleProperty); set => SetValue(IsScrollBarVisibleProperty, value); }
         public bool ReduceSizeToContent { get => (bool)GetValue(ReduceSizeToContentProperty); set => SetValue(ReduceSizeToContentProperty, value); }
 
-        public int VisibleItemCount => groups == null ? items.Count : groups.Sum(g => g.Count + 1);
         protected CollectionViewAppearance ActualAppearance { get; } = new CollectionViewAppearance();
         #endregion
 
@@ -165,7 +164,6 @@ namespace DevExpress.Maui.CollectionView {
                 return itemHandle < items.Count ? items[itemHandle] : null;
             return GetGroup(itemHandle)?.Info;
         }
-        public bool IsGroupHeader(int itemHandle) => GetGroup(itemHandle) != null;
         /// <summary>The group handle of an item, or int.MinValue when the view is not grouped.</summary>
         public int GetParentItemHandle(int itemHandle) {
             if(groups == null || itemHandle < 0)
@@ -181,7 +179,6 @@ namespace DevExpress.Maui.CollectionView {
                 return InvalidHandle;
             return group.SourceIndexes[childIndex];
         }
-        public int GetChildItemCount(int groupHandle) => GetGroup(groupHandle)?.Count ?? 0;
         public int GetItemVisibleIndex(int itemHandle) {
             if(groups == null)
                 return itemHandle >= 0 && itemHandle < items.Count ? itemHandle : -1;

@@ -100,9 +100,6 @@ namespace DevExpress.Maui.CollectionView {
 
     /// <summary>The look a collection view hands to its row infos.</summary>
     public class CollectionViewAppearance {
-        public Color GroupHeaderBackgroundColor { get; set; }
-        public Color GroupHeaderTextColor { get; set; }
-        public Color ItemBackgroundColor { get; set; }
     }
     public enum CollectionViewRowType { Item, GroupHeader }
 

@@ -36,10 +36,6 @@ namespace DevExpress.Maui {
                 runningCollection.TryAddHandler(viewType, handlerType);
             return true;
         }
-        public static bool TryGetHandlerType(Type viewType, out Type handlerType) {
-            lock(sync)
-                return handlers.TryGetValue(viewType, out handlerType);
-        }
 
         /// <summary>Adds every registered pair to the builder's handler collection and keeps the collection for later pairs.</summary>
         public static MauiAppBuilder ConfigureDevExpressHandlers(this MauiAppBuilder builder) {

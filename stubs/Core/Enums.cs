@@ -16,6 +16,5 @@ namespace DevExpress.Maui.Core {
         }
         public double X { get; }
         public double Y { get; }
-        public bool Handled { get; set; }
     }
 }

@@ -187,7 +187,6 @@ namespace DevExpress.Maui.Core {
             public Thickness DefaultPaddingContentWidthBottomIcon { get; set; }
 
             public virtual Color TextColor => Owner.TextColor ?? DefaultTextColor;
-            public virtual Color IconColor => DefaultIconColor ?? TextColor;
             public virtual Color BackgroundColor => Owner.BackgroundColor ?? DefaultBackgroundColor;
             public double FontSize => Owner.FontSize > 0 ? Owner.FontSize : DefaultFontSize;
             public FontAttributes FontAttributes => Owner.IsSet(FontAttributesProperty) ? Owner.FontAttributes : DefaultFontAttributes;
@@ -253,11 +252,6 @@ namespace DevExpress.Maui.Core {
         protected virtual void OnTap(object sender, DXTapEventArgs e) {
             commandConnector.Execute();
             Clicked?.Invoke(this, EventArgs.Empty);
-        }
-        /// <summary>Runs a tap as if the user had made it.</summary>
-        public void PerformClick() {
-            if(IsEnabled)
-                OnTap(this, new DXTapEventArgs());
         }
         void OnIconChanged() {
             if(Icon == null) {

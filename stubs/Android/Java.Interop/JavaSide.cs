@@ -175,7 +175,6 @@ namespace Java.Interop
 		static readonly object sync = new object ();
 		static readonly Dictionary<IntPtr, JavaInstance> handles = new Dictionary<IntPtr, JavaInstance> ();
 		static readonly List<JavaInstance> instances = new List<JavaInstance> ();
-		static readonly List<JavaCall> staticCalls = new List<JavaCall> ();
 		static readonly Dictionary<string, JavaInstance> staticObjectFields = new Dictionary<string, JavaInstance> ();
 		static readonly Dictionary<string, object> classResults = new Dictionary<string, object> ();
 		static long nextHandle = 0x10000;
@@ -191,13 +190,6 @@ namespace Java.Interop
 
 		public static IReadOnlyList<JavaInstance> Instances {
 			get { lock (sync) return instances.ToArray (); }
-		}
-
-		public static IReadOnlyList<JavaInstance> OfClass (string className) => Instances.Where (i => i.ClassName == className).ToArray ();
-
-		/// <summary>Every static method call, in order.</summary>
-		public static IReadOnlyList<JavaCall> StaticCalls {
-			get { lock (sync) return staticCalls.ToArray (); }
 		}
 
 		/// <summary>Sets what a method of a Java class returns (a value, or a Func&lt;JavaCall, object&gt;),
@@ -307,7 +299,6 @@ namespace Java.Interop
 		internal static unsafe object InvokeStatic (string declaringClass, string member, JniArgumentValue* args)
 		{
 			var call = new JavaCall (declaringClass, member, null, ReadArguments (member, args));
-			lock (sync) staticCalls.Add (call);
 			if (TryClassResult (declaringClass, call, out var r))
 				return Resolve (r, call);
 			// A static method returning an object is taken as a factory: it makes a new object of

@@ -22,10 +22,6 @@ namespace DevExpress.Maui.Mvvm {
         protected void RaisePropertyChanged([CallerMemberName] string propertyName = null) {
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
         }
-        protected void RaisePropertiesChanged(params string[] propertyNames) {
-            foreach(var name in propertyNames)
-                RaisePropertyChanged(name);
-        }
     }
 
     public static class SetPropertyHelper {
