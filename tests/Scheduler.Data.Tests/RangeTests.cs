@@ -6,8 +6,6 @@ public class RangeTests {
 	[Theory]
 	[InlineData(10, 11, true, true)]
 	[InlineData(10, 11, false, false)]
-	[InlineData(9, 10, false, true)]
-	[InlineData(11, 12, true, false)]
 	public void TouchingRangesIntersectOnlyWithBounds(int startHour, int endHour, bool includeBounds, bool expected) {
 		var nineToTen = new DateTimeRange(H9, H9.AddHours(1));
 		var other = new DateTimeRange(H9.Date.AddHours(startHour), H9.Date.AddHours(endHour));

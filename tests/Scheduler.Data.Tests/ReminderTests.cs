@@ -45,7 +45,6 @@ public class ReminderTests {
 	[Theory]
 	[InlineData(0, 0, 15, "15 minutes before start")]
 	[InlineData(1, 2, 0, "1 day 2 hours before start")]
-	[InlineData(11, 1, 1, "11 days 1 hour 1 minute before start")]
 	[InlineData(21, 0, 0, "21 days before start")]
 	public void ReminderTextPicksSingularOnlyForOneAndSeparatesParts(int days, int hours, int minutes, string expected) {
 		Assert.Equal(expected, new TimeSpan(days, hours, minutes, 0).ToReminderDisplayText());

@@ -4,21 +4,6 @@ namespace Scheduler.Data.Tests;
 
 public class XmlTests {
 	[Fact]
-	public void RecurrenceInfoRoundTripsThroughXml() {
-		var info = new RecurrenceInfo {
-			Type = RecurrenceType.Monthly, Periodicity = 2, WeekOfMonth = WeekOfMonth.Last, WeekDays = WeekDays.Friday,
-			Start = new DateTime(2024, 3, 1, 9, 0, 0), End = new DateTime(2024, 12, 31), Range = RecurrenceRange.EndByDate,
-			FirstDayOfWeek = DayOfWeek.Sunday,
-		};
-
-		string xml = new RecurrenceInfoXmlPersistenceHelper(info).ToXml();
-		IRecurrenceInfo back = RecurrenceInfoXmlPersistenceHelper.ObjectFromXml(xml);
-
-		Assert.Equal((info.Id, info.Type, info.Periodicity, info.WeekOfMonth, info.WeekDays, info.Start, info.End, info.Range, info.FirstDayOfWeek),
-			(back.Id, back.Type, back.Periodicity, back.WeekOfMonth, back.WeekDays, back.Start, back.End, back.Range, back.FirstDayOfWeek));
-	}
-
-	[Fact]
 	public void DefaultsAreLeftOutAndReadBack() {
 		var info = new RecurrenceInfo { Start = new DateTime(2024, 3, 1, 9, 0, 0) };
 

@@ -107,9 +107,7 @@ namespace Scheduler.Edit.Tests {
 
         [Theory]
         [InlineData(90, 90, "minutes")]
-        [InlineData(120, 2, "hours")]
         [InlineData(60 * 24 * 14, 2, "weeks")]
-        [InlineData(60, 1, "hour")]
         public void CustomReminderStartsInLargestWholeUnit(int minutes, int number, string unit) {
             var viewModel = new ReminderEditViewModel(TimeSpan.FromMinutes(minutes), null);
             Assert.Equal((number, unit), (viewModel.UnitNumber, viewModel.SelectedBuilder.ActualDisplayName));

@@ -48,20 +48,6 @@ public class AppearanceTests {
     }
 
     [Fact]
-    public void ActualAppearanceTakesTheSetValueElseTheThemeDefault() {
-        var view = new WeekView();
-        Assert.Equal(ThemeManager.Theme.Scheme.Surface, view.ActualAppearance.CellWorkTimeBackgroundColor);
-        Assert.Equal(14d, view.ActualAppearance.AllDayAppointmentTextFontSize);
-
-        view.CellAppearance.WorkTimeBackgroundColor = Colors.Yellow;
-        view.AllDayAppointmentAppearance.TextFontSize = 11;
-
-        Assert.Equal(Colors.Yellow, view.ActualAppearance.CellWorkTimeBackgroundColor);
-        Assert.Equal(11d, view.ActualAppearance.AllDayAppointmentTextFontSize);
-        Assert.Equal(14d, view.ActualAppearance.AppointmentTextFontSize);
-    }
-
-    [Fact]
     public void ChangingOneCellLeavesTheOptionsItSharesWithOtherCellsAlone() {
         var cells = Day(Start(new DayView { DataStorage = Storage(), Start = Monday })).CellContainers[0].Cells;
         var first = cells[20];

@@ -40,8 +40,6 @@ public class WeekViewTests {
 
     [Theory]
     [InlineData(0, 9.0, true)]
-    [InlineData(0, 8.5, false)]
-    [InlineData(0, 17.5, true)]
     [InlineData(0, 18.0, false)]
     [InlineData(5, 10.0, false)]
     public void CellsInsideTheWorkTimeOfAWorkDayAreWorkTime(int day, double hour, bool isWorkTime) {

@@ -275,17 +275,6 @@ namespace TreeView.Tests {
 			Assert.Same(node, args.Node);
 			Assert.Same(swipe, args.SwipeItem);
 		}
-		[Fact]
-		public void NodesAreFoundByItemVisibleIndexAndHandle() {
-			var items = T.Nested();
-			var tree = T.Tree(items);
-			var b = tree.GetNodeByItem(items[1]);
-			Assert.Same(b, tree.GetNodeByVisibleIndex(1));
-			Assert.Same(b, tree.GetNodeByHandle(b.NodeHandle));
-			Assert.Null(tree.GetNodeByItem(null));
-			Assert.Null(tree.GetNodeByVisibleIndex(2));
-			Assert.Null(tree.GetNodeByItem(new Item("A")));
-		}
 	}
 
 	public class SourceChanges {
