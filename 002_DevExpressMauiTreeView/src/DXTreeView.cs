@@ -21,7 +21,7 @@ namespace DevExpress.Maui.TreeView {
 	public class DXTreeView : ContentView, ITreeView {
 		public static readonly BindableProperty ItemsSourceProperty = Create<IEnumerable>(nameof(ItemsSource), null, (x, ov, nv) => x.OnDataSourceChanged());
 		public static readonly BindableProperty TreeDescriptionProperty = Create<TreeDescriptionBase>(nameof(TreeDescription), null, (x, ov, nv) => x.OnTreeDescriptionChanged(ov, nv));
-		public static readonly BindableProperty ItemTemplateProperty = Create<DataTemplate>(nameof(ItemTemplate), null, (x, ov, nv) => x.host.ItemTemplate = nv ?? DefaultItemTemplate);
+		public static readonly BindableProperty ItemTemplateProperty = Create<DataTemplate>(nameof(ItemTemplate), null, (x, ov, nv) => x.host.ItemTemplate = WithSwipeItems(nv ?? DefaultItemTemplate));
 		public static readonly BindableProperty ShowCheckBoxesProperty = Create(nameof(ShowCheckBoxes), false, (x, ov, nv) => x.OnViewSettingChanged());
 		public static readonly BindableProperty ShowExpandButtonsProperty = Create(nameof(ShowExpandButtons), true, (x, ov, nv) => x.OnViewSettingChanged());
 		public static readonly BindableProperty HighlightCheckedNodesProperty = Create(nameof(HighlightCheckedNodes), false, (x, ov, nv) => x.OnViewSettingChanged());
@@ -196,6 +196,18 @@ namespace DevExpress.Maui.TreeView {
 			visibleNodes.Clear();
 			foreach(var node in nodes) visibleNodes.Add(node);
 		}
+
+		/// <summary>A row whose node view brings swipe items is shown in a swipe view; an invoked item is tapped for the row's node.</summary>
+		static DataTemplate WithSwipeItems(DataTemplate template) => template is DataTemplateSelector ? template : new DataTemplate(() => {
+			var row = (View)template.CreateContent();
+			if(row is not CollectionView.Internal.ISwipeContainer container || !container.StartSwipeItems.Any() && !container.EndSwipeItems.Any()) return row;
+			SwipeItems ToSwipeItems(IEnumerable<CollectionView.Internal.ISwipeItem> items) => new SwipeItems(items.Select(item => {
+				var view = new SwipeItemView { Content = item.View };
+				view.Invoked += (s, e) => item.DoTap(((TreeNode)row.BindingContext).NodeHandle, ((TreeNode)row.BindingContext).Item);
+				return view;
+			}));
+			return new SwipeView { Content = row, LeftItems = ToSwipeItems(container.StartSwipeItems), RightItems = ToSwipeItems(container.EndSwipeItems) };
+		});
 
 		#region taps
 		/// <summary>A tap on a row: expands, checks and selects as the action targets and AllowSelection say.</summary>

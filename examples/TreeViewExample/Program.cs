@@ -28,6 +28,8 @@ Print("Letters checked (its subfolders follow, Documents is partly checked)");
 
 documents.Children.Add(new Folder("Taxes"));
 Print("Taxes added to the source collection");
+folders.Move(0, 2);
+Print("Documents moved below Music in the source collection (still expanded and checked)");
 
 tree.FilterCriteria = CriteriaOperator.FromPredicate<Folder>(f => f.Name.StartsWith("2"));
 Print("Filtered to names starting with 2");

@@ -64,6 +64,13 @@ namespace DevExpress.Maui.TreeView.Internal {
 		protected static void InsertNode(TreeNodeCollection nodes, int index, TreeNode node) {
 			nodes.Insert(index < 0 ? nodes.Count : Math.Min(index, nodes.Count), node);
 		}
+		/// <summary>Puts the sibling nodes in their items' order in the source list; the nodes stay attached.</summary>
+		protected void ReorderNodes(TreeNodeCollection nodes, IList list) {
+			nodes.SortNodes(Comparer<TreeNode>.Create((x, y) => list.IndexOf(x.Item).CompareTo(list.IndexOf(y.Item))));
+			Controller.DoSortNodes(nodes.Owner);
+			Controller.NodesInfo.SetDirty();
+			Provider.UpdateRows();
+		}
 		protected static TreeNode FindChild(TreeNodeCollection nodes, object item) {
 			return nodes.FirstOrDefault(x => ReferenceEquals(x.Item, item)) ?? nodes.FirstOrDefault(x => Equals(x.Item, item));
 		}
@@ -177,12 +184,7 @@ namespace DevExpress.Maui.TreeView.Internal {
 				}
 			}
 			if(e.Action == NotifyCollectionChangedAction.Move) {
-				foreach(var item in e.OldItems) {
-					var node = FindChild(nodes, item);
-					if(node == null) continue;
-					nodes.Remove(node);
-					InsertNode(nodes, e.NewStartingIndex, node);
-				}
+				ReorderNodes(nodes, list);
 				return;
 			}
 			if(e.NewItems != null) {
@@ -260,7 +262,10 @@ namespace DevExpress.Maui.TreeView.Internal {
 				Controller.DoRefresh(true);
 				return;
 			}
-			if(e.Action == NotifyCollectionChangedAction.Move) return;
+			if(e.Action == NotifyCollectionChangedAction.Move) {
+				foreach(var item in e.OldItems) ReorderNodes(Provider.GetNodeByItem(item)?.Parent?.Nodes ?? Controller.Nodes, List);
+				return;
+			}
 			if(e.OldItems != null) foreach(var item in e.OldItems) RemoveItem(item);
 			if(e.NewItems != null) foreach(var item in e.NewItems) AddItem(item);
 		}
