@@ -7,9 +7,9 @@
 // DIARY_JWT_SECRET (optional) fixes the token signing key, else a random key per start;
 // DIARY_TOKEN_MINUTES (optional, default 60, fractions allowed) is a token's lifetime.
 //
-// Mail: register puts a mail with the verification code into the outbox and prints it on the
-// console. TEST-ONLY: GET /test/outbox[?email=a@b.c] returns the outbox as
-// [{to,subject,body,code,sentAt}], oldest first. The app never calls it.
+// Mail: register puts a mail with the verification code (invite: with the invitation link as its
+// code) into the outbox and prints it on the console. TEST-ONLY: GET /test/outbox[?email=a@b.c]
+// returns the outbox as [{to,subject,body,code,sentAt}], oldest first. The app never calls it.
 //
 // Errors are {"error":"..."} with a non-2xx status; 401 (no body) only for a missing, bad or
 // expired bearer token. Post visibility: 0 public, 1 only the author, 2 the author and the recipients.
@@ -39,7 +39,7 @@ var secure = api.MapGroup("").AddEndpointFilter(async (context, next) =>
     return await next(context);
 });
 
-// ---- test-only outbox and the invitation link target ----
+// ---- test-only outbox ----
 
 app.MapGet("/test/outbox", (string email) =>
 {
@@ -47,16 +47,6 @@ app.MapGet("/test/outbox", (string email) =>
         return Results.Json(store.Outbox
             .Where(x => email == null || string.Equals(x.To, email.Trim(), StringComparison.OrdinalIgnoreCase))
             .Select(x => new { to = x.To, subject = x.Subject, body = x.Body, code = x.Code, sentAt = x.SentAt }).ToList());
-});
-
-app.MapGet("/invite/{code}", (string code) =>
-{
-    lock (store)
-    {
-        var inv = store.Invitations.FirstOrDefault(i => i.Code == code);
-        if (inv == null) return Api.Error(404, "Invitation not found");
-        return Results.Json(new { email = inv.Email, invitedBy = store.UserById(inv.InviterId)?.Username ?? "" });
-    }
 });
 
 // ---- Auth ----
@@ -185,7 +175,9 @@ secure.MapPost("/User/invite", (InviteBody body, HttpContext ctx) =>
         if (store.UserByEmail(email) != null) return Api.Error(409, "User already registered");
         var inv = new Invitation(Guid.NewGuid().ToString("N"), email, Api.Uid(ctx), DateTime.UtcNow);
         store.Invitations.Add(inv);
-        return Results.Json(new { invitationLink = $"{ctx.Request.Scheme}://{ctx.Request.Host}/invite/{inv.Code}" });
+        var link = $"{ctx.Request.Scheme}://{ctx.Request.Host}/invite/{inv.Code}";
+        store.SendMail(email, "Your invitation to The Diary", $"{store.UserById(inv.InviterId)?.Username} invites you to The Diary: {link}", link);
+        return Results.Json(new { invitationLink = link });
     }
 });
 

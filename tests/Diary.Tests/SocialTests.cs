@@ -1,5 +1,6 @@
 using System.Linq;
 using MauiHost;
+using Microsoft.Maui.Controls;
 using TheDiary.Views;
 using Xunit;
 
@@ -57,6 +58,53 @@ namespace Diary.Tests
             var stored = Diary.Get($"/Message/conversation?userId={me.Id}", friend.Token).EnumerateArray().ToList();
             Assert.Equal("Hallo zurück", stored.Last().GetProperty("content").GetString());
             Assert.Equal(0, Diary.Get($"/Message/unread", me.Token).GetProperty("count").GetInt32());
+        }
+
+        private static (int Id, string Token, string Email) Partner((int Id, string Token, string Email) me, params string[] texts)
+        {
+            var partner = Diary.User();
+            foreach (var text in texts)
+                Diary.Post("/Message", new { RecipientId = me.Id, Content = text }, partner.Token);
+            return partner;
+        }
+
+        [Fact]
+        public void Each_conversation_row_shows_its_partners_unread_count()
+        {
+            var me = Diary.User();
+            var anna = Partner(me, "a1", "a2");
+            var ben = Partner(me, "b1");
+            var app = Diary.Start(me.Token);
+            app.Go("//Messages");
+            var page = app.Page<MessagesPage>();
+            app.Until(() => page.Conversations.Count == 2);
+
+            Assert.Equal(2, page.Conversations.Single(c => c.PartnerId == anna.Id).UnreadCount);
+            Assert.Equal(1, page.Conversations.Single(c => c.PartnerId == ben.Id).UnreadCount);
+        }
+
+        [Fact]
+        public void Reopened_conversation_shows_the_partners_new_messages()
+        {
+            var me = Diary.User();
+            var anna = Partner(me, "a1", "a2");
+            Partner(me, "b1", "b2");
+            var app = Diary.Start(me.Token);
+            app.Go("//Messages");
+            var page = app.Page<MessagesPage>();
+            var list = page.FindByName<CollectionView>("ConversationsList");
+            app.Until(() => page.Conversations.Count == 2);
+            app.Do(() => list.SelectedItem = page.Conversations.Single(c => c.PartnerId == anna.Id));
+            app.Until(() => page.Messages.Count == 2);
+
+            Diary.Post("/Message", new { RecipientId = me.Id, Content = "a3" }, anna.Token);
+            app.Tap("←");
+            app.Until(() => page.Conversations.Any(c => c.LastMessage == "a3"));
+            app.Do(() => list.SelectedItem = page.Conversations.Single(c => c.PartnerId == anna.Id));
+
+            app.Until(() => page.Messages.Count == 3);
+            Assert.Equal("a3", page.Messages.Last().Content);
+            Assert.Empty(app.Loop.UnhandledExceptions);
         }
 
         [Fact]

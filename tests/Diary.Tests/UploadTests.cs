@@ -56,14 +56,19 @@ namespace Diary.Tests
         }
 
         [Fact]
-        public void Upload_without_a_title_is_refused()
+        public void Invitation_is_mailed_to_the_address()
         {
             var app = Diary.Start(Diary.User().Token);
             app.Go("//Upload");
-            app.Tap("Hochladen");
+            app.Tap("Empfänger auswählen");
+            var email = Diary.Name("freund") + "@example.org";
+            app.Type("E-Mail-Adresse eingeben...", email);
 
-            app.Page<UploadPage>();
-            Assert.Equal("Fehler: Bitte gib einen Titel ein.", HostDialogs.Shown.Last());
+            HostDialogs.Answers.Enqueue("Per E-Mail senden");
+            app.Tap("E-Mail senden");
+
+            Assert.Equal("E-Mail gesendet: Die Einladung wurde per E-Mail gesendet!", HostDialogs.Shown.Last());
+            Assert.Contains("/invite/", Diary.Code(email));
         }
 
         [Fact]

@@ -873,7 +873,7 @@ namespace TheDiary.Service
         /// <summary>
         /// Holt die Anzahl ungelesener Nachrichten
         /// </summary>
-        public async Task<int> GetUnreadMessageCountAsync()
+        public async Task<int> GetUnreadMessageCountAsync(int userId)
         {
             if (!EnsureTokenValid())
             {
@@ -882,7 +882,7 @@ namespace TheDiary.Service
 
             try
             {
-                var response = await _httpClient.GetAsync($"{_baseApiUrl}/Message/unread");
+                var response = await _httpClient.GetAsync($"{_baseApiUrl}/Message/unread?userId={userId}");
                 response.EnsureSuccessStatusCode();
 
                 var responseBody = await response.Content.ReadAsStringAsync();
@@ -1001,7 +1001,8 @@ namespace TheDiary.Service
         {
             /// <summary>
             /// Sees every response of the shared client. A 401 from the login endpoint also clears
-            /// the stored session and navigates to the login page.
+            /// the stored session; it navigates to the login page only when that page is not
+            /// already shown.
             /// </summary>
             protected override async Task<HttpResponseMessage> SendAsync(HttpRequestMessage request, CancellationToken cancellationToken)
             {

@@ -102,12 +102,15 @@ public partial class MessagesPage : ContentPage, INotifyPropertyChanged
         InitializeComponent();
         SendMessageCommand = new Command(async () => await SendMessage());
         OpenConversationCommand = new Command<ConversationItem>(async conv => await OpenConversation(conv));
-        // Only the view and title are switched back; RecipientId and Messages keep their last
-        // values.
-        BackToConversationsCommand = new Command(() =>
+        // Back to a fresh list: RecipientId and the selected row are cleared, so OnAppearing and
+        // tapping the same row open the chat anew, and the list is reloaded.
+        BackToConversationsCommand = new Command(async () =>
         {
             ShowChat = false;
             PageTitle = "Nachrichten";
+            RecipientId = 0;
+            ConversationsList.SelectedItem = null;
+            await LoadConversations();
         });
         BindingContext = this;
         LoadCurrentUserId();
@@ -153,21 +156,22 @@ public partial class MessagesPage : ContentPage, INotifyPropertyChanged
             // The label is built from the id alone, for example "User 12".
             var partnerName = $"User {partnerId}";
 
-            // The unread count is requested without a partner argument, once per row, each call
-            // awaited in turn.
+            // The unread count is requested per partner, once per row, each call awaited in turn.
             Conversations.Add(new ConversationItem
             {
                 PartnerId = partnerId,
                 PartnerUsername = partnerName,
                 LastMessage = msg.Content,
                 LastMessageTime = msg.SentAt,
-                UnreadCount = await _apiService.GetUnreadMessageCountAsync()
+                UnreadCount = await _apiService.GetUnreadMessageCountAsync(partnerId)
             });
         }
     }
 
     private async Task OpenConversation(ConversationItem conv)
     {
+        // Clearing the selection on going back selects no row.
+        if (conv == null) return;
         // This setter shows the chat and starts the history load before the name and title below
         // are set.
         RecipientId = conv.PartnerId;

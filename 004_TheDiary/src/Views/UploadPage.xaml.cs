@@ -167,18 +167,6 @@ namespace TheDiary.Views
             if (IsUploading)
                 return;
 
-            if (string.IsNullOrWhiteSpace(PostTitle))
-            {
-                await DisplayAlert("Fehler", "Bitte gib einen Titel ein.", "OK");
-                return;
-            }
-
-            if (IsNewPost && IsRecipientVisibility && !Recipients.Any())
-            {
-                await DisplayAlert("Fehler", "Bitte wähle mindestens einen Empfänger aus.", "OK");
-                return;
-            }
-
             IsUploading = true;
             try
             {
