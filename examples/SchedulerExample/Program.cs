@@ -6,12 +6,10 @@
 // does what their platform handler does on connect (OnInitialized, then the month view's reported
 // appointment height) and reads the view models the handler would draw from; those members are
 // internal to the library and shown to this program through InternalsVisibleTo.
-using System.Globalization;
 using DevExpress.Maui.Scheduler;
 using DevExpress.Maui.Scheduler.Internal;
 using Microsoft.Maui.Controls;
 
-CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
 var loop = MauiHost.MainLoop.Install();
 
 var monday = new DateTime(2030, 3, 4);

@@ -87,4 +87,18 @@ public class DayViewTests {
 
         Assert.Equal(visible, Day(view).IsTimeIndicatorVisible);
     }
+
+    [Theory]
+    [InlineData("en-US", "8 AM")]
+    [InlineData("de-DE", "08 ")]
+    public void RulerLabelFormatsWorkIn12And24HourCultures(string culture, string label) {
+        var current = System.Globalization.CultureInfo.CurrentCulture;
+        System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo(culture);
+        var info = new TimeFormatInfo();
+        info.Initialize();
+        var text = string.Format("{0:" + info.HourOnlyFormat + "} {0:" + info.TimeDesignatorOnlyFormat + "}", Monday.AddHours(8));
+        System.Globalization.CultureInfo.CurrentCulture = current;
+
+        Assert.Equal(label, text);
+    }
 }

@@ -13,21 +13,22 @@ namespace DevExpress.Maui.Scheduler.Internal {
 		public static readonly CompositeFormat WeekDayStringCompositeFormat = CompositeFormat.Parse("{0:ddd}");
 		public static DateTimeFormatInfo CurrentDateTimeFormat => CultureInfo.CurrentCulture.DateTimeFormat;
 		/// <summary>
-		/// The short time pattern split into [0] the hour part, [1] the time designator part (empty
-		/// for a 24-hour culture) and [2] the minutes part: "h:mm tt" gives "h", "tt", "mm".
+		/// The short time pattern split into custom formats: [0] the hour part, [1] the time
+		/// designator part (the empty literal "''" for a 24-hour culture) and [2] the minutes part:
+		/// "h:mm tt" gives "%h", "tt", "mm" and "HH:mm" gives "HH", "''", "mm".
 		/// </summary>
 		public static StringCollection GetWholeHourTimeFormats() {
 			string pattern = CurrentDateTimeFormat.ShortTimePattern;
 			var result = new StringCollection();
-			result.Add(TakeRun(pattern, 'h', 'H'));
-			result.Add(TakeRun(pattern, 't'));
-			result.Add(TakeRun(pattern, 'm'));
+			result.Add(FixCustomFormat(TakeRun(pattern, 'h', 'H')));
+			result.Add(FixCustomFormat(TakeRun(pattern, 't')));
+			result.Add(FixCustomFormat(TakeRun(pattern, 'm')));
 			return result;
 		}
 		static string TakeRun(string pattern, params char[] chars) {
 			int start = pattern.IndexOfAny(chars);
 			if(start < 0)
-				return string.Empty;
+				return "''";
 			int end = start;
 			while(end < pattern.Length && pattern[end] == pattern[start])
 				end++;
