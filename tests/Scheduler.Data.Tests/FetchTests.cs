@@ -82,4 +82,18 @@ public class FetchTests {
 		Assert.Equal(("bound", Day.AddHours(9)), (item.Subject, item.Start));
 		Assert.IsType<Meeting>(item.SourceObject);
 	}
+
+	[Fact]
+	public void DataManipulationIsBlockedOnlyWhileAnAsyncFetchLoads() {
+		var load = new TaskCompletionSource<object[]>();
+		var dataSource = new DataSource { FetchMode = FetchMode.Unbound };
+		dataSource.FetchAppointments += (s, e) => e.AsyncResult = load.Task;
+		var storage = new SchedulerDataStorage { DataSource = dataSource };
+
+		storage.EnsureFetchAppointments(new DateTimeRange(Day, Day.AddDays(1)));
+		Assert.False(storage.IsDataManipulationAllowed);
+		load.SetResult(OnePerDay(new DateTimeRange(Day, Day.AddDays(1))));
+
+		Assert.True(storage.IsDataManipulationAllowed);
+	}
 }

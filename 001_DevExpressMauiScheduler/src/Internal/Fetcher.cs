@@ -144,7 +144,7 @@ namespace DevExpress.Maui.Scheduler.Internal {
 			Storage.FetchIndicator.ShowSplashScreen();
 			if(lockAsync >= 1) {
 				Storage.LockEditing = true;
-				Storage.SetIsDataManipulationAllowedProperty(true);
+				Storage.SetIsDataManipulationAllowedProperty(false);
 			}
 		}
 		void UnlockAsync(FetchDataEventArgs args) {
@@ -153,7 +153,7 @@ namespace DevExpress.Maui.Scheduler.Internal {
 			Storage.FetchIndicator.CloseSplashScreen();
 			if(lockAsync < 1) {
 				Storage.LockEditing = false;
-				Storage.SetIsDataManipulationAllowedProperty(false);
+				Storage.SetIsDataManipulationAllowedProperty(true);
 			}
 		}
 		/// <summary>
