@@ -255,6 +255,33 @@ namespace AndroidScheduler.Tests {
             Assert.Single(native.CallsOf("releaseResources"));
             Assert.Single(native.CallsOf("requestIdle"));
         }
+
+        // The native views answer the view's idle requests on the main loop, so a shown day view
+        // and month view follow an added, a moved and a removed appointment, and a new Start.
+        [Fact]
+        public void ShownViewsFollowChangedAppointmentsAndANewStart() {
+            var storage = Storage((Monday.AddHours(9), 60, "a"), (Monday.AddHours(11), 60, "b"));
+            var (day, month) = (new DayView { DataStorage = storage, Start = Monday }, new MonthView { DataStorage = storage, Start = Monday });
+            var (dayNative, monthNative) = (Show(day), Show(month));
+            Assert.Single(monthNative.CallsOf("setNativeMonthViewInterop")).Arg<JavaInstance>(0).CallFromJava("updateAppointmentViewPort.(D)Ljava/util/ArrayList;", 300d);
+            var added = Storage((Monday.AddDays(1).AddHours(13), 60, "c")).AppointmentItems.Single();
+            int Index(DateTime date) => (int)(date.Ticks / TimeSpan.TicksPerDay);
+
+            storage.AppointmentItems[0].Start = Monday.AddHours(10);
+            storage.AppointmentItems.RemoveAt(1);
+            storage.AppointmentItems.Add(added);
+            MauiHost.MainLoop.Current.RunUntilIdle();
+            var days = dayNative.CallsOf("updateContainers").Last().Arg<JavaInstance>(0).Elements;
+            var week = monthNative.CallsOf("updateAppointmentLayout").Last().Arg<JavaInstance>(0).Elements.Single(w => (int)w.CreatedBy.Arguments[0] == Index(Monday.AddDays(-1)));
+            day.Start = month.Start = Monday.AddDays(364);
+            MauiHost.MainLoop.Current.RunUntilIdle();
+
+            Assert.Equal(new[] { ("a", 20d, 0d, 2d) }, Appointments(Arg(DayOf(days, "4"), 4)));
+            Assert.Equal(new[] { ("c", 26d, 0d, 2d) }, Appointments(Arg(DayOf(days, "5"), 4)));
+            Assert.Equal(new[] { ("a", 1d, 0d, 1d), ("c", 2d, 0d, 1d) }, Appointments(Arg(week, 2)));
+            Assert.Contains(Index(Monday.AddDays(364)), Arg(dayNative.CallsOf("resetLayout").Last().Arg<JavaInstance>(0), 1).Elements.Select(d => (int)d.CreatedBy.Arguments[0]));
+            Assert.Contains(Index(Monday.AddDays(363)), Arg(monthNative.CallsOf("resetLayout").Last().Arg<JavaInstance>(0), 0).Elements.Select(w => (int)w.CreatedBy.Arguments[0]));
+        }
     }
 }
 

@@ -2,6 +2,7 @@
 // from or pass around. A view made from managed code gets a Java object of the Java side; there
 // is no layout, measuring or drawing.
 using System;
+using System.Linq;
 using Android.Content;
 using Android.Runtime;
 using Java.Interop;
@@ -91,10 +92,23 @@ namespace AndroidX.Core.Widget
 
 namespace DevExpress.Android.Core
 {
-	/// <summary>The vendor's native base view: a view group whose measuring the subclass supplies.</summary>
+	/// <summary>The vendor's native base view: a view group whose measuring the subclass supplies.
+	/// As a scheduler view does once its layout pass is done, it answers requestIdle by calling its
+	/// idle provider's idle() on the main loop, until releaseResources is called.</summary>
 	[Register ("devexpress/android/core/DXNativeView", DoNotGenerateAcw = true)]
 	public abstract class DXNativeView : global::Android.Views.ViewGroup
 	{
+		static DXNativeView ()
+		{
+			JavaSide.SetResult ("com/devexpress/scheduler/views/ViewBase", "requestIdle", (Func<JavaCall, object>) (call => {
+				Microsoft.Maui.Dispatching.Dispatcher.GetForCurrentThread ()?.Dispatch (() => {
+					if (call.Target.CallsOf ("releaseResources").Count == 0)
+						call.Target.CallsOf ("setNativeIdleProvider").LastOrDefault ()?.Arg<JavaInstance> (0)?.CallFromJava ("idle.()V");
+				});
+				return null;
+			}));
+		}
+
 		protected DXNativeView (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
 		protected virtual global::Android.Util.Size OnMeasureCore (int widthMeasureSpec, int heightMeasureSpec) => null;
