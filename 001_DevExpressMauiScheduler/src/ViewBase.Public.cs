@@ -31,6 +31,7 @@ namespace DevExpress.Maui.Scheduler {
 			DevExpressHandlers.TryAddHandler<MonthView, MonthViewHandler>();
 			DevExpressHandlers.TryAddHandler<WeekView, WeekViewHandler>();
 			DevExpressHandlers.TryAddHandler<WorkWeekView, WorkWeekViewHandler>();
+			DependencyService.Register<ISchedulerDataProvider, DevExpress.Maui.Scheduler.Android.Internal.SchedulerDataProvider>();
 			BPRegistrar<ViewBase> r = new BPRegistrar<ViewBase>();
 			ShowDayHeadersProperty = r.Create<bool>("ShowDayHeaders", true, (x, ov, nv) => {
 				x.OnShowDayHeadersChanged(ov, nv);

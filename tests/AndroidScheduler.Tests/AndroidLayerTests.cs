@@ -282,6 +282,14 @@ namespace AndroidScheduler.Tests {
             Assert.Contains(Index(Monday.AddDays(364)), Arg(dayNative.CallsOf("resetLayout").Last().Arg<JavaInstance>(0), 1).Elements.Select(d => (int)d.CreatedBy.Arguments[0]));
             Assert.Contains(Index(Monday.AddDays(363)), Arg(monthNative.CallsOf("resetLayout").Last().Arg<JavaInstance>(0), 0).Elements.Select(w => (int)w.CreatedBy.Arguments[0]));
         }
+
+        // Views join the device's time-zone data: zones are named by location and country.
+        [Fact]
+        public void ViewsTakeTimeZoneNamesFromTheDevice() {
+            _ = new DayView();
+
+            Assert.Equal("Tokyo, Japan", DevExpress.Maui.Scheduler.Internal.TimeZoneEngine.TimeZones["Asia/Tokyo"].RegionInfo);
+        }
     }
 }
 
