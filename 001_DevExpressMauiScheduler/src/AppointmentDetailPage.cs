@@ -95,13 +95,15 @@ namespace DevExpress.Maui.Scheduler {
 			await Navigation.PopAsyncDX(true);
 		}
 		/// <summary>
-		/// Deletes the occurrence alone or its whole series, as chosen; cancelling keeps both.
+		/// Deletes the occurrence alone or its whole series with its exceptions, as chosen; cancelling keeps both.
 		/// </summary>
 		async void OnDialogClosed(object sender, EventArgs e) {
 			var occurrenceSeries = (OccurrenceSeriesCollectionDialogController)sender;
 			dialog = null;
 			if(occurrenceSeries.Choice == OccurrenceSeriesChoice.None)
 				return;
+			if(occurrenceSeries.Choice == OccurrenceSeriesChoice.Series)
+				storage.GetExceptions(appointment.RecurrenceInfoId).ToList().ForEach(x => storage.AppointmentItems.Remove(x));
 			storage.RemoveAppointment(occurrenceSeries.Choice == OccurrenceSeriesChoice.Occurrence ? appointment : storage.GetPattern(appointment));
 			await Navigation.PopAsyncDX(true);
 		}

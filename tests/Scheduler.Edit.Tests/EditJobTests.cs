@@ -170,5 +170,23 @@ namespace Scheduler.Edit.Tests {
             var label = storage.GetLabelItemById(storage.AppointmentItems.Single().LabelId);
             Assert.Equal(("Business", business.Color), (label.Caption, label.Color));
         }
+
+        [Fact]
+        public void DeletingASeriesTakesItsExceptionsOut() {
+            Host.Start();
+            var storage = new SchedulerDataStorage();
+            Add(storage, "Gym", Monday, TimeSpan.FromHours(1), a => {
+                a.Type = AppointmentType.Pattern;
+                a.RecurrenceInfo.Range = RecurrenceRange.OccurrenceCount;
+                a.RecurrenceInfo.OccurrenceCount = 3;
+            });
+            storage.GetAppointments(Week).Single(a => a.Start.Day == 2).Subject = "Swim";
+            storage.RemoveAppointment(storage.GetAppointments(Week).Single(a => a.Start.Day == 4));
+            var detail = Host.Show(storage.CreateAppointmentPageOnTap(Host.TapAppointment(storage.GetAppointments(Week).Single(a => a.Start.Day == 3))));
+            Host.Answer("Delete all appointments in the series");
+            Host.Press(detail.ToolbarItems[1]);
+
+            Assert.Empty(storage.AppointmentItems);
+        }
     }
 }
