@@ -137,9 +137,9 @@ namespace Scheduler.Edit.Tests {
         }
 
         [Theory]
-        [InlineData("Delete this appointment only", 2)]
-        [InlineData("Delete all appointments in the series", 0)]
-        public void DeleteOccurrenceOrSeries(string answer, int left) {
+        [InlineData("Delete this appointment only", 2, 3)]
+        [InlineData("Delete all appointments in the series", 0, 0)]
+        public void DeleteOccurrenceOrSeries(string answer, int left, int stored) {
             Host.Start();
             var storage = new SchedulerDataStorage();
             Add(storage, "Gym", Monday, TimeSpan.FromHours(1), a => {
@@ -147,6 +147,7 @@ namespace Scheduler.Edit.Tests {
                 a.RecurrenceInfo.Range = RecurrenceRange.OccurrenceCount;
                 a.RecurrenceInfo.OccurrenceCount = 3;
             });
+            storage.GetAppointments(Week).Single(a => a.Start.Day == 2).Subject = "Swim";
             var occurrence = storage.GetAppointments(Week).Single(a => a.Start.Day == 3);
             var detail = Host.Show(storage.CreateAppointmentPageOnTap(Host.TapAppointment(occurrence)));
             Host.Answer(answer);
@@ -154,6 +155,8 @@ namespace Scheduler.Edit.Tests {
 
             Assert.Equal(left, storage.GetAppointments(Week).Count(a => a.Type != AppointmentType.DeletedOccurrence));
             Assert.DoesNotContain(storage.GetAppointments(Week), a => a.Start.Day == 3 && a.Type != AppointmentType.DeletedOccurrence);
+            // The series goes with its exceptions.
+            Assert.Equal(stored, storage.AppointmentItems.Count);
         }
 
         [Fact]
@@ -169,24 +172,6 @@ namespace Scheduler.Edit.Tests {
 
             var label = storage.GetLabelItemById(storage.AppointmentItems.Single().LabelId);
             Assert.Equal(("Business", business.Color), (label.Caption, label.Color));
-        }
-
-        [Fact]
-        public void DeletingASeriesTakesItsExceptionsOut() {
-            Host.Start();
-            var storage = new SchedulerDataStorage();
-            Add(storage, "Gym", Monday, TimeSpan.FromHours(1), a => {
-                a.Type = AppointmentType.Pattern;
-                a.RecurrenceInfo.Range = RecurrenceRange.OccurrenceCount;
-                a.RecurrenceInfo.OccurrenceCount = 3;
-            });
-            storage.GetAppointments(Week).Single(a => a.Start.Day == 2).Subject = "Swim";
-            storage.RemoveAppointment(storage.GetAppointments(Week).Single(a => a.Start.Day == 4));
-            var detail = Host.Show(storage.CreateAppointmentPageOnTap(Host.TapAppointment(storage.GetAppointments(Week).Single(a => a.Start.Day == 3))));
-            Host.Answer("Delete all appointments in the series");
-            Host.Press(detail.ToolbarItems[1]);
-
-            Assert.Empty(storage.AppointmentItems);
         }
     }
 }
