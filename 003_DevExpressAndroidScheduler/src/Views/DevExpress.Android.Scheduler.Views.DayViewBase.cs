@@ -178,10 +178,10 @@ namespace DevExpress.Android.Scheduler.Views {
 #pragma warning restore 0169
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.devexpress.scheduler.views']/class[@name='DayViewBase']/method[@name='setAllowSwipe' and count(parameter)=1 and parameter[1][@type='boolean']]"
-		[Register ("SetAllowSwipe", "(Z)V", "GetSetAllowSwipe_ZHandler")]
+		[Register ("setAllowSwipe", "(Z)V", "GetSetAllowSwipe_ZHandler")]
 		public virtual unsafe void SetAllowSwipe (bool allowSwipe)
 		{
-			const string __id = "SetAllowSwipe.(Z)V";
+			const string __id = "setAllowSwipe.(Z)V";
 			// One argument slot on the stack, which is valid only for the duration of this call.
 			JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 			__args [0] = new JniArgumentValue (allowSwipe);
