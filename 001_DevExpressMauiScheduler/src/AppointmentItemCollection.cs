@@ -215,7 +215,7 @@ namespace DevExpress.Maui.Scheduler {
 				Register(item);
 			}
 			DataStorage?.RaiseItemPropertyChanged(new ItemPropertyChangedEventArgs(ItemType.AppointmentItem, item, e.PropertyName));
-			DataStorage?.QueueApplyChangesForEachView(SchedulerChangeActions.AppointmentRelatedDataChanged);
+			DataStorage?.QueueApplyChangesForEachView(SchedulerChangeActions.StorageAppointmentsChanged);
 		}
 		void OnItemRemindersChanged(object sender, EventArgs e) {
 			DataStorage?.RaiseRemindersChanged();

@@ -436,6 +436,7 @@ namespace DevExpress.Maui.Scheduler {
 			if (newStorage != null)
 				LogicalChildrenCore.Add(newStorage);
 			ChildrenConnector.ThrowExceptionIfLogicalChildIsInTree = true;
+			Rebuild();
 		}
 		event EventHandler<DXViewInvalidateEventArgs> invalidateView;
 		event EventHandler<DXViewInvalidateEventArgs> IDXViewController.InvalidateView {

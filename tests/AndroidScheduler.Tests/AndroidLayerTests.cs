@@ -65,11 +65,12 @@ namespace AndroidScheduler.Tests {
 
         [Fact]
         public void ConnectedDayViewResetsTheNativeLayoutWithItsAppointments() {
-            var view = new DayView { DataStorage = Storage((Monday.AddHours(9), 60, "a"), (Monday.AddHours(11), 30, "b")), Start = Monday };
+            var view = new DayView { DataStorage = Storage((Monday.AddHours(9), 60, "a"), (Monday.AddHours(11), 30, "b")), Start = Monday, AllowSwipe = false };
 
             var native = Show(view);
 
             Assert.Equal("com/devexpress/scheduler/views/DayViewBase", native.ClassName);
+            Assert.Equal(false, Assert.Single(native.CallsOf("setAllowSwipe")).Arguments[0]);
             var viewInfo = Assert.IsType<JavaInstance>(Assert.Single(native.CallsOf("resetLayout")).Arguments[0]);
             Assert.Equal("createDayViewInfo", viewInfo.CreatedBy.Name);
             var monday = DayOf(Arg(viewInfo, 1).Elements, "4");
@@ -226,6 +227,19 @@ namespace AndroidScheduler.Tests {
             Assert.Equal(new[] { ("a", 18d, 0d, 2d), ("c", 26d, 0d, 2d) }, Appointments(Arg(monday, 4)));
         }
 
+        // A storage that replaces the shown one is laid out anew: its appointments come, the old ones go.
+        [Fact]
+        public void ShownDayViewLaysOutAReplacingStorage() {
+            var view = new DayView { DataStorage = Storage((Monday.AddHours(13), 60, "c")), Start = Monday };
+            var native = Show(view);
+
+            view.DataStorage = Storage((Monday.AddHours(7), 60, "fresh"));
+            MauiHost.MainLoop.Current.RunUntilIdle();
+
+            var layout = Arg(native.CallsOf("resetLayout").Last().Arg<JavaInstance>(0), 1).Elements;
+            Assert.Equal(new[] { ("fresh", 14d, 0d, 2d) }, Appointments(Arg(DayOf(layout, "4"), 4)));
+        }
+
         // Time-zone names from the device's ICU data: the country is appended to the location
         // unless it is part of it already; a zone of no country keeps its own name.
         [Fact]
@@ -267,6 +281,9 @@ namespace AndroidScheduler.Tests {
             var added = Storage((Monday.AddDays(1).AddHours(13), 60, "c")).AppointmentItems.Single();
             int Index(DateTime date) => (int)(date.Ticks / TimeSpan.TicksPerDay);
 
+            storage.AppointmentItems[0].Start = Monday.AddHours(15);
+            MauiHost.MainLoop.Current.RunUntilIdle();
+            Assert.Equal(new[] { ("b", 22d, 0d, 2d), ("a", 30d, 0d, 2d) }, Appointments(Arg(DayOf(dayNative.CallsOf("updateContainers").Last().Arg<JavaInstance>(0).Elements, "4"), 4)));
             storage.AppointmentItems[0].Start = Monday.AddHours(10);
             storage.AppointmentItems.RemoveAt(1);
             storage.AppointmentItems.Add(added);
