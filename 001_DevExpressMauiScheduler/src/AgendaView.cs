@@ -507,19 +507,24 @@ namespace DevExpress.Maui.Scheduler {
                     return;
                 }
 
-                // This is the number of whole days left before Max. For example, an End of the 1st
-                // with a Max of the 11th gives 10. It caps the next step so the interval never
-                // runs past Max.
-                var daysTillMax = (int)(StartController.Max - ActualVisibleInterval.End).TotalDays;
+                // This is the number of days left before Max, rounded up. For example, an End of the 1st
+                // with a Max of the 11th gives 10. It caps the next step, and the end is clamped so the
+                // interval never runs past Max.
+                var daysTillMax = (int)Math.Ceiling((StartController.Max - ActualVisibleInterval.End).TotalDays);
                 expandDayCount = Math.Min(expandDayCount, daysTillMax);
 
-                var end = ActualVisibleInterval.End.AddDays(expandDayCount);
+                var end = DateTimeHelper.Min(ActualVisibleInterval.End.AddDays(expandDayCount), StartController.Max);
                 ActualVisibleInterval = new DateTimeRange(ActualVisibleInterval.Start, end);
 
                 // The loop waits for fetched appointments only when a fetch subscription exists;
                 // otherwise Calculate works on what the storage already holds.
                 if(DataStorage?.DataSource?.HasFetchAppointmentSubscription ?? false)
                     await DataStorage.DataSource.EnsureFetchItemsAsync();
+                if(ViewInfo == null) {
+                    InnerCollectionView.IsRefreshing = false;
+                    isLoadMoreInProgress = false;
+                    return;
+                }
 
                 // The loop keeps widening until at least LoadMorePreloadItemCount new items have
                 // been produced or Max is reached.
@@ -541,7 +546,7 @@ namespace DevExpress.Maui.Scheduler {
             if(!DataStorage.DataSource.HasFetchAppointmentSubscription)
                 return DaysToPreload;
 
-            return Math.Min(1, DataStorage.DataSource.FetchRange.Days);
+            return Math.Max(1, DataStorage.DataSource.FetchRange.Days);
         }
 
         void OnCollectionViewScrolled(object sender, DXCollectionViewScrolledEventArgs e) {

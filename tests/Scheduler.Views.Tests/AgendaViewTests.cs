@@ -21,4 +21,20 @@ public class AgendaViewTests {
             .Select(x => x.VisibleInterval.Start.ToString("ddd") + " " + (x is AgendaAppointmentViewModel a ? a.Appointment.Subject : "-"));
         Assert.Equal(expected, string.Join("|", items));
     }
+
+    // Load-more widens the list up to a MaxDate that lies less than a whole day past the shown end.
+    [Fact]
+    public void LoadMoreReachesAMaxDateThatIsNotAWholeDayAway() {
+        var shown = Task.Run(() => {
+            var agenda = new AgendaView { DataStorage = Storage(Apt("Standup", Monday.AddHours(9), 0.5)), MinDate = Monday, MaxDate = Monday.AddDays(30), Start = Monday.AddHours(10) };
+            _ = new ContentPage { Content = agenda };
+            agenda.Measure(400, 800);
+            // The list is scrolled to its end.
+            MauiHost.MainLoop.Current.Dispatch(() => agenda.InnerCollectionView.TryLoadMore());
+            MauiHost.MainLoop.Current.RunUntilIdle();
+            return agenda;
+        });
+        Assert.True(shown.Wait(TimeSpan.FromSeconds(20)));
+        Assert.Equal(Monday.AddDays(30), shown.Result.ActualVisibleInterval.End);
+    }
 }
