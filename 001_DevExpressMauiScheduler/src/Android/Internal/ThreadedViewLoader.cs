@@ -1,4 +1,5 @@
 using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.Threading;
 using DevExpress.Android.Scheduler.Panels;
 using DevExpress.Android.Scheduler.Providers;
@@ -56,6 +57,7 @@ namespace DevExpress.Maui.Scheduler.Android.Internal
             Thread thread;
             bool isInterrupted;
             bool isDisposed;
+            bool isExiting;
 
             public readonly ConcurrentQueue<QueuedView> generatorQueue = new ConcurrentQueue<QueuedView>();
             readonly object signal = new object();
@@ -74,21 +76,29 @@ namespace DevExpress.Maui.Scheduler.Android.Internal
                 isInterrupted = false;
                 // Starts the thread on first use, wakes it if waiting, and replaces it if it has
                 // finished, since a stopped thread cannot restart.
-                switch (thread.ThreadState)
+                lock (signal)
                 {
-                    case ThreadState.Unstarted:
-                        thread.Start();
-                        break;
-                    case ThreadState.WaitSleepJoin:
-                        lock (signal)
-                        {
-                            Monitor.Pulse(signal);
-                        }
-                        break;
-                    case ThreadState.Stopped:
+                    if (isExiting)
+                    {
+                        isExiting = false;
+                        viewLoader.generators.TryAdd(ownerPanel, this);
                         thread = new Thread(ProcessQueue);
                         thread.Start();
-                        break;
+                        return;
+                    }
+                    switch (thread.ThreadState)
+                    {
+                        case ThreadState.Unstarted:
+                            thread.Start();
+                            break;
+                        case ThreadState.WaitSleepJoin:
+                            Monitor.Pulse(signal);
+                            break;
+                        case ThreadState.Stopped:
+                            thread = new Thread(ProcessQueue);
+                            thread.Start();
+                            break;
+                    }
                 }
             }
 
@@ -113,7 +123,7 @@ namespace DevExpress.Maui.Scheduler.Android.Internal
                         // removes itself when it exits on its own.
                         if (!isDisposed)
                         {
-                            viewLoader.generators.TryRemove(ownerPanel, out _);
+                            viewLoader.generators.TryRemove(new KeyValuePair<ManagedLayoutViewGroup, ViewGenerator>(ownerPanel, this));
                         }
                         break;
                     }
@@ -122,14 +132,16 @@ namespace DevExpress.Maui.Scheduler.Android.Internal
                     {
                         lock (signal)
                         {
-                            Monitor.Wait(signal, MAX_WAIT_TIME_MILLIS);
+                            if (generatorQueue.IsEmpty)
+                                Monitor.Wait(signal, MAX_WAIT_TIME_MILLIS);
                             // Still empty after the wait means a timeout, so the worker exits and
                             // drops itself from the map; the next request makes a new generator.
                             if (generatorQueue.IsEmpty)
                             {
                                 if (!isDisposed)
                                 {
-                                    viewLoader.generators.TryRemove(ownerPanel, out _);
+                                    isExiting = true;
+                                    viewLoader.generators.TryRemove(new KeyValuePair<ManagedLayoutViewGroup, ViewGenerator>(ownerPanel, this));
                                 }
                                 break;
                             }
@@ -141,6 +153,7 @@ namespace DevExpress.Maui.Scheduler.Android.Internal
                     while (generatorQueue.TryDequeue(out var queuedItem) && !isInterrupted)
                     {
                         var viewFromProviderContainer = queuedItem.ViewProviderContainer.CreateNewView(queuedItem.LogicalIndex, ownerPanel.Context);
+                        if (viewFromProviderContainer == null) continue;
                         // Tagged off the UI thread so BindView can recover the index later.
                         viewFromProviderContainer.SetTag(Resource.Id.logicalIndex, queuedItem.LogicalIndex);
                         if (!isDisposed)
