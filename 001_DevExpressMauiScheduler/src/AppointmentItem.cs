@@ -324,6 +324,8 @@ namespace DevExpress.Maui.Scheduler {
 			if (patternReference != null) {
 				RecurrenceInfoId = patternReference.Id;
 				RecurrenceIndex = patternReference.RecurrenceIndex;
+				if (this.recurrenceInfo != null)
+					this.recurrenceInfo.PropertyChanged -= OnRecurrenceInfoPropertyChanged;
 				this.recurrenceInfo = null;
 				RaisePropertyChanged("RecurrenceInfo", null);
 				return;
@@ -331,6 +333,8 @@ namespace DevExpress.Maui.Scheduler {
 			if (recurrenceInfo == null) {
 				RecurrenceInfoId = null;
 				RecurrenceIndex = -1;
+				if (this.recurrenceInfo != null)
+					this.recurrenceInfo.PropertyChanged -= OnRecurrenceInfoPropertyChanged;
 				this.recurrenceInfo = null;
 				RaisePropertyChanged("RecurrenceInfo", null);
 				return;
@@ -486,9 +490,11 @@ namespace DevExpress.Maui.Scheduler {
 			if (lockInternalRemindersCollectionChanged)
 				return;
 			lockRemindersCollectionChanged = true;
-			if (Type == AppointmentType.Occurrence)
+			if (Type == AppointmentType.Occurrence) {
 				Type = AppointmentType.ChangedOccurrence;
-			if (e.Action == NotifyCollectionChangedAction.Reset)
+				foreach (TimeSpan time in reminders)
+					InternalReminders.Add(new ReminderItem(time));
+			} else if (e.Action == NotifyCollectionChangedAction.Reset)
 				InternalReminders.Clear();
 			else {
 				if(e.OldItems != null) {

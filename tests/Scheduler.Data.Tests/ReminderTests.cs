@@ -40,6 +40,11 @@ public class ReminderTests {
 		Assert.Equal(new[] { start.AddMinutes(-10), start.AddMinutes(-5), start.AddDays(1).AddMinutes(-10), start.AddDays(1).AddMinutes(-5) }, next.Select(x => x.AlertTime));
 		Assert.All(next.Skip(2), x => Assert.Equal(AppointmentType.Occurrence, x.Appointment.Type));
 		Assert.Equal(1, changes);
+		// Removing a mirrored reminder from a plain occurrence makes it an exception that keeps the rest.
+		var occurrence = next[2].Appointment;
+		occurrence.Reminders.Remove(TimeSpan.FromMinutes(5));
+		Assert.Equal(AppointmentType.ChangedOccurrence, occurrence.Type);
+		Assert.Equal(new[] { TimeSpan.FromMinutes(10) }, occurrence.Reminders);
 	}
 
 	[Theory]
