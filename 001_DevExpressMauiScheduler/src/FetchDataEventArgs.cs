@@ -76,6 +76,8 @@ namespace DevExpress.Maui.Scheduler {
             var type = mapping != null ? GetType<T>(mapping.Id.FieldNamePath) : typeof(object);
             ParameterExpression tOrders = Expression.Parameter(typeof(T));
             Expression expStart = mapping == null ? Expression.PropertyOrField(tOrders, "Id") : GetExp(tOrders, mapping.Id.FieldNamePath);
+            if(mapping == null && expStart.Type.IsValueType)
+                expStart = Expression.Convert(expStart, typeof(object));
 
             // OfType drops ids that are not of the member's type, and ToArray makes a typed array
             // constant so the generic Contains gets a matching argument.
