@@ -30,8 +30,8 @@ namespace DevExpress.Maui.Scheduler.Internal {
 		NonWorkTime = 1 << 1,
 		Today = 1 << 2,
 		NonToday = 1 << 3,
-		HourEndBoundary = 1 << 1 | 1 << 2 | 1 << 4,
-		NonHourEndBoundary = 1 << 1 | 1 << 4 | 1 << 5,
-		FirstDayOfMonth = 1 << 2 | 1 << 5 | 1 << 6
+		HourEndBoundary = 1 << 4,
+		NonHourEndBoundary = 1 << 5,
+		FirstDayOfMonth = 1 << 6
 	}
 }
