@@ -94,12 +94,13 @@ namespace DevExpress.Maui.Scheduler.Internal {
 			if (lastType == key)
 				return lastTypeCache;
 			CacheItem result;
-			// The lookup runs outside the lock while only the write is locked, so a type can be
-			// described more than once when threads race.
-			if (!TypeCache.TryGetValue(key, out result)) {
-				result = new CacheItem(TypeDescriptor.GetProperties(obj));
-				lock (TypeCache)
-					TypeCache[key] = result;
+			// The lookup and the write both run under one lock on the shared dictionary.
+			var cache = TypeCache;
+			lock (cache) {
+				if (!cache.TryGetValue(key, out result)) {
+					result = new CacheItem(TypeDescriptor.GetProperties(obj));
+					cache[key] = result;
+				}
 			}
 			lastType = key;
 			lastTypeCache = result;
