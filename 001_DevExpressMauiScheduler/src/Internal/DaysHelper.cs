@@ -97,7 +97,7 @@ namespace DevExpress.Maui.Scheduler.Internal {
 			// day lies past the allowed end, a plain continuous run from the range start is used
 			// instead.
 			if (firstDay < rangeStart.Date) {
-				var result = CreateShiftedDays(days, rangeStart);
+				var result = CreateShiftedDays(days, rangeStart.Date);
 				if (result.First() > endInclusive)
 					return CreateContinuousDays(rangeStart.Date, count);
 				return result;
