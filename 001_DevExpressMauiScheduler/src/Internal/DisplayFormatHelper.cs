@@ -77,6 +77,7 @@ namespace DevExpress.Maui.Scheduler.Internal {
                 AddFormatPattern(formats, lg);
                 lg = StripYear(lg);
                 string lgS = lg.Replace("MMMM", "MMM");
+                AddFormatPattern(formats, lgS);
                 lgS = lg.Replace("dddd", "ddd");
                 AddFormatPattern(formats, lgS);
                 lgS = lgS.Replace("MMMM", "MMM");
@@ -98,6 +99,7 @@ namespace DevExpress.Maui.Scheduler.Internal {
                     lg = string.Format("dddd, {0}", lg);
                 AddFormatPattern(formats, lg);
                 string lgS = lg.Replace("MMMM", "MMM");
+                AddFormatPattern(formats, lgS);
                 lgS = lg.Replace("dddd", "ddd");
                 AddFormatPattern(formats, lgS);
                 lgS = lgS.Replace("MMMM", "MMM");
