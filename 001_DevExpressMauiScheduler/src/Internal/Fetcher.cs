@@ -116,8 +116,11 @@ namespace DevExpress.Maui.Scheduler.Internal {
 		async Task AddFetchedItems(FetchDataEventArgs args) {
 			if(args.Result != null) 
 				AddFetchedItemsSync(args);
-			else if(args.AsyncResult != null)
+			else if(args.AsyncResult != null) {
 				await AddFetchedItemsAsync(args);
+				if(args.CancellationToken.IsCancellationRequested)
+					return;
+			}
 			else
 				return;
 			rangeController.AddCached(args.Interval);
@@ -252,7 +255,8 @@ namespace DevExpress.Maui.Scheduler.Internal {
 					}
 				}
 			}
-			if(locked)
+			// A cancelled load was already released by CancelAllLoading.
+			if(locked && !args.CancellationToken.IsCancellationRequested)
 				UnlockAsync(args);
 			rangeController.FinishLoading(args.Interval);
 			max.Stop();
