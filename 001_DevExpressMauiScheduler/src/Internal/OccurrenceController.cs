@@ -202,8 +202,10 @@ namespace DevExpress.Maui.Scheduler.Internal {
             while (true) {
                 occurrenceStart = GetOccurrence(curIndex).Start;
                 if (occurrenceStart < intervalEnd) {
-                    if (curIndex == eIndex)
+                    if (curIndex == eIndex) {
+                        curIndex++;
                         break;
+                    }
                     if (curIndex + sIndex > eIndex) {
                         curIndex = eIndex;
                         sIndex /= 2;
@@ -215,7 +217,7 @@ namespace DevExpress.Maui.Scheduler.Internal {
                     curIndex -= sIndex;
                 }
             }
-            // The loop stops one past the last index that qualified, or on it when eIndex is
+            // The loop stops one past the last index that qualified, also when eIndex is
             // reached. It then steps back by one, and the index of -1 means none.
             int result = curIndex - 1;
             if (result > -1)
@@ -258,7 +260,7 @@ namespace DevExpress.Maui.Scheduler.Internal {
             if (handler.LastOccurrenceIndex == AllOccurrencesIndex)
                 return maxCount;
             // LastOccurrenceIndex is a zero-based index, and the result is never below 1.
-            return Math.Max(1, handler.LastOccurrenceIndex);
+            return Math.Max(1, handler.LastOccurrenceIndex + 1);
         }
     }
 
