@@ -324,14 +324,15 @@ namespace DevExpress.Maui.Scheduler.Internal {
                 Interval = CalcInterval();
             }
             /// <summary>
-            /// Disposes only the occurrence items already created; the controller itself is
-            /// replaced later in Init.
+            /// Disposes the occurrence items already created and drops the controller; Init
+            /// builds a new one.
             /// </summary>
             void ClearOccurrences() {
                 if (Occurrences == null) return;
                 foreach (TreeOccurrenceInfo info in Occurrences.GetOccurrences())
                     if (info.AppointmentItem2 != null)
                         owner.disposeOccurrence(info.AppointmentItem2);
+                Occurrences = null;
             }
             /// <summary>
             /// Occurrence items are made on first request and cached on the TreeOccurrenceInfo, so
