@@ -77,8 +77,10 @@ namespace DevExpress.Maui.Scheduler.Internal {
 		Func<object> CompileGetter() {
 			return Expression
 				.Lambda<Func<object>>(
-					Expression.New(
-						this.ComponentType
+					Expression.Convert(
+						Expression.New(
+							this.ComponentType
+						), typeof(object)
 					)
 				).Compile();
 		}
@@ -268,7 +270,7 @@ namespace DevExpress.Maui.Scheduler.Internal {
 					return this.Converter.ConvertFrom(null, System.Globalization.CultureInfo.InvariantCulture, val);
 				} catch {
 					if(val is string && ((string)val).Length == 0 && !NullableHelpers.CanAcceptNull(this.PropertyType)) {
-						return null;
+						return ReflectionUtils.GetDefaultValue(this.PropertyType);
 					}
 				}
 			}
@@ -360,6 +362,8 @@ namespace DevExpress.Maui.Scheduler.Internal {
 					return null;
 				object instance = component;
 				for(int i = 0; i < propertyChain.Count; i++) {
+					if(instance == null)
+						return null;
 					instance = propertyChain[i].GetValue(instance);
 				}
 				return instance;
