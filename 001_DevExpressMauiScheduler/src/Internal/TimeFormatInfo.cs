@@ -24,6 +24,7 @@ public class TimeFormatInfo {
 	public void Initialize() {
 		shortTimePattern = this.GetShortTimePattern();
 		var wholeHourTimeFormats = this.GetWholeHourTimeFormats();
+		hourFormat = shortTimePattern;
 		// When item 1 is a time designator, the half-day format keeps the designator and goes
 		// through StripMinutes, while hourFormat loses the designator. Otherwise both formats end
 		// up the same.
