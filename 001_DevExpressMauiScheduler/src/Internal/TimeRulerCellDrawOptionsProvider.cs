@@ -21,10 +21,10 @@ namespace DevExpress.Maui.Scheduler.Internal {
             ActualAppearance.RulerCellCustomizer?.Customize(vm);
         }
         protected override int CreateKey(TimeRulerCellViewModel vm) {
-            // End boundary is checked first, so a cell that both starts and ends an interval gets
-            // key 2 and uses interval tick values but the slot label format.
+            // End boundary is checked first; a cell that both starts and ends an interval gets
+            // its own key, so it uses interval tick values and the interval label format.
             if(vm.IsEndTimeIntervalBoundary)
-                return 2;
+                return vm.IsStartTimeIntervalBoundary ? 6 : 2;
             else if(vm.IsStartTimeIntervalBoundary)
                 return 4;
             return 1;
