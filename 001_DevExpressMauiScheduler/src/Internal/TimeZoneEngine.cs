@@ -130,12 +130,12 @@ namespace DevExpress.Maui.Scheduler.Internal {
         }
 
         /// <summary>
-        /// Local is reached only when FindSystemTimeZoneById throws; an unmatched id still comes
-        /// back as null from that method's own handler.
+        /// Local is returned when FindSystemTimeZoneById throws or, for an unmatched id, returns
+        /// null from that method's own handler.
         /// </summary>
         internal static System.TimeZoneInfo FindSystemTimeZoneByIdOrDefault(string timeZoneId) {
             try {
-                return FindSystemTimeZoneById(timeZoneId);
+                return FindSystemTimeZoneById(timeZoneId) ?? Local;
             } catch {
             }
             return Local;
