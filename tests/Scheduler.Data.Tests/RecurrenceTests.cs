@@ -100,6 +100,7 @@ public class RecurrenceTests {
 	[Fact]
 	public void StopPatternBeforeOccurrenceEndsTheSeries() {
 		var (storage, pattern) = Pattern(D(2024, 1, 1), TimeSpan.FromHours(1), r => r.Type = RecurrenceType.Daily);
+		Assert.False(storage.StopPatternBeforeOccurrence(storage.GetOccurrenceOrException(pattern, 0)));
 		storage.StopPatternBeforeOccurrence(storage.GetOccurrenceOrException(pattern, 3));
 		Assert.Equal(3, storage.GetAppointments(new DateTimeRange(D(2024, 1, 1, 0), D(2024, 2, 1, 0))).Count());
 	}

@@ -453,10 +453,10 @@ namespace DevExpress.Maui.Scheduler.Internal {
 		/// <summary>
 		/// Ends the pattern's series at the end of the occurrence just before the given one, by
 		/// switching the range to EndByDate. It returns false without changing anything for an
-		/// appointment that is not an occurrence and has a recurrence index of 0 or less.
+		/// appointment that is not an occurrence or has a recurrence index of 0 or less.
 		/// </summary>
 		public static bool StopPatternBeforeOccurrence(this SchedulerDataStorage storage, AppointmentItem occurrence) {
-			if (!occurrence.IsOccurrence && occurrence.RecurrenceIndex <= 0) return false;
+			if (!occurrence.IsOccurrence || occurrence.RecurrenceIndex <= 0) return false;
 			AppointmentItem pattern = storage.GetPattern(occurrence);
 			AppointmentItem occurrencePrevious = storage.GetOccurrenceOrException(pattern, occurrence.RecurrenceIndex - 1);
 			pattern.RecurrenceInfo.End = occurrencePrevious.End;
