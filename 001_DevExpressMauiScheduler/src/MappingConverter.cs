@@ -19,6 +19,8 @@ namespace DevExpress.Maui.Scheduler {
 		}
 		public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture, object value, Type destinationType) {
 			Mapping mapping = value as Mapping;
+			if(destinationType == typeof(Mapping))
+				return mapping ?? ConvertFrom(context, culture, value);
 			if(mapping != null)
 				return mapping.FieldName;
 			// Anything that is not a Mapping, null included, is written out as "(None)", which
