@@ -166,7 +166,7 @@ namespace DevExpress.Maui.TreeView.Internal {
             // the previous sort description completely.
             var sortInfoList = this.View.Columns
                 .Where(x => x.SortIndex > -1 && x.SortOrder != DataSortOrder.None)
-                .Select(x => CoverDataColumnSortInfo(x)).ToList();
+                .Select(x => CoverDataColumnSortInfo(x)).Where(x => x != null).ToList();
             this.Controller.SortInfo.ClearAndAddRange(sortInfoList);
         }
         bool nodesStateSaved;
