@@ -343,12 +343,13 @@ namespace DevExpress.Maui.TreeView {
 		void RecursiveCheckParents(TreeNode node) {
 			TreeNode parent = node.Parent;
 			if(parent == null) return;
-			// Starts from the first child even when that child is filtered out below. A parent
-			// whose children disagree becomes indeterminate (null).
-			bool? allChildrenCheckState = parent.Nodes[0].IsChecked;
 			// When disabled check boxes are skipped, those children are ignored, unless they have
 			// children of their own.
-			foreach(TreeNode child in parent.Nodes.Where(n => !SkipDisabledCheckBoxesOnRecursiveNodeChecking || n.IsCheckBoxEnabled || n.HasChildren)) {
+			var countedChildren = parent.Nodes.Where(n => !SkipDisabledCheckBoxesOnRecursiveNodeChecking || n.IsCheckBoxEnabled || n.HasChildren).ToList();
+			// Starts from the first counted child, or from the first child when none is counted. A
+			// parent whose children disagree becomes indeterminate (null).
+			bool? allChildrenCheckState = (countedChildren.FirstOrDefault() ?? parent.Nodes[0]).IsChecked;
+			foreach(TreeNode child in countedChildren) {
 				if(child.isChecked != allChildrenCheckState) {
 					allChildrenCheckState = null;
 					break;
