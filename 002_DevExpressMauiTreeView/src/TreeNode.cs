@@ -373,6 +373,9 @@ namespace DevExpress.Maui.TreeView {
 		internal void RaiseTreeViewPropertyChanged() {
 			RaisePropertyChanged("TreeView");
 		}
+		internal void RaiseHasVisibleChildrenChanged() {
+			RaisePropertyChanged("HasVisibleChildren");
+		}
 		bool SkipDisabledCheckBoxesOnRecursiveNodeChecking { get => Controller?.DataProvider.SkipDisabledCheckBoxesOnRecursiveNodeChecking == true; }
 		bool IsRecursiveCheckingAllowed { get => Controller?.DataProvider.IsRecursiveCheckingAllowed(this) == true; }
 		internal Locker CheckBoxUpdateLocker { get { return checkBoxUpdateLocker ?? (checkBoxUpdateLocker = new Locker()); } }

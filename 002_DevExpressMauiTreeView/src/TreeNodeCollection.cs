@@ -89,6 +89,7 @@ namespace DevExpress.Maui.TreeView {
                     DataProvider?.SelectedItemConnector.Deselect(node.SelectionObject, true, true);
                     break;
             }
+            Owner?.RaiseHasVisibleChildrenChanged();
         }
 
         #region ITreeListNodeCollection Members

@@ -260,10 +260,10 @@ namespace DevExpress.Maui.TreeView {
             var contentSize = base.MeasureCore(new Size(width, height));
             double maxHeight = Math.Max(Math.Max(contentSize.Height, expandButtonArea.Height), checkBoxSize.Height);
 
-            // The size returned carries only the extra width, clamped to the available width,
-            // while the height is the tallest of content, expand area and check box, clamped to
-            // the available height.
-            extraWidth = Math.Clamp(extraWidth, 0, s.Width);
+            // The size returned carries the extra width plus the content width, clamped to the
+            // available width, while the height is the tallest of content, expand area and check
+            // box, clamped to the available height.
+            extraWidth = Math.Clamp(extraWidth + contentSize.Width, 0, s.Width);
             maxHeight = Math.Clamp(maxHeight, 0, s.Height);
             return new(extraWidth, maxHeight);
         }
@@ -368,6 +368,10 @@ namespace DevExpress.Maui.TreeView {
             switch(e.PropertyName) {
                 case null:
                 case nameof(TreeNode.Item):
+                    nodeItem.Object = Node?.Item;
+                    InvalidateMeasure();
+                    break;
+                case nameof(TreeNode.HasVisibleChildren):
                 case nameof(TreeNode.TreeView):
                 case nameof(TreeNode.VisibleLevel):
                 case nameof(TreeNode.IsChecked):

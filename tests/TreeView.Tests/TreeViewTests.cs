@@ -94,6 +94,17 @@ namespace TreeView.Tests {
 			tree.FilterCriteria = CriteriaOperator.FromPredicate<Item>(x => x.Name != "A1");
 			Assert.Equal(30, Width("A1a") - Width("A"));
 		}
+		[Fact]
+		public void LeafRowIsMeasuredAgainWhenItGainsAChild() {
+			var items = T.Nested();
+			var tree = T.Tree(items);
+			var row = new TreeNodeView { BindingContext = T.Node(tree, "B") };
+			row.Measure(400, 100);
+			int invalidated = 0;
+			row.MeasureInvalidated += (s, e) => invalidated++;
+			items[1].Children.Add(new Item("B1"));
+			Assert.True(invalidated > 0);
+		}
 	}
 
 	public class ExpandCollapse {

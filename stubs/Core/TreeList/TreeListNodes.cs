@@ -54,7 +54,8 @@ namespace DevExpress.Data.TreeList {
 				if(c != null && c.IsAttached(this)) c.DataProvider.RemoveNodeToFlattenCache(this);
 				content = value;
 				if(c != null && c.IsAttached(this)) c.DataProvider.AddNodeToFlattenCache(this);
-				RaisePropertyChanged(nameof(Content));
+				// The tree view's node shows its content as Item.
+				RaisePropertyChanged("Item");
 				NotifyDataController(NodeChangeType.NodeChanged);
 			}
 		}
