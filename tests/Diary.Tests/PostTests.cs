@@ -76,6 +76,16 @@ namespace Diary.Tests
             Assert.Equal("Reise", page.Post.Title);
             Assert.Equal(author.Id, page.Post.User.UserId);
             Assert.Single(page.MediaSources);
+            // An image is drawn again, e.g. after recycling, from a fresh stream.
+            long Drawn()
+            {
+                using var drawn = new MemoryStream();
+                ((Microsoft.Maui.Controls.StreamImageSource)page.MediaSources[0]).Stream(default).Result.CopyTo(drawn);
+                return drawn.Length;
+            }
+            var firstDrawn = Drawn();
+            Assert.True(firstDrawn > 0);
+            Assert.Equal(firstDrawn, Drawn());
             var comment = Assert.Single(page.Comments);
             Assert.Equal("Danke", Assert.Single(comment.Replies).Content);
             app.Until(() => Views(author.Token, postId) == 1);

@@ -254,7 +254,8 @@ namespace TheDiary.Views
                         try
                         {
                             var imageStream = await _apiService.GetMediaAsync(mediaItem.Url);
-                            var imageSource = ImageSource.FromStream(() => imageStream);
+                            var mediaBytes = await ReadStreamBytesAsync(imageStream);
+                            var imageSource = ImageSource.FromStream(() => new MemoryStream(mediaBytes));
                             MediaSources.Add(imageSource);
                         }
                         catch (Exception ex)
@@ -322,7 +323,8 @@ namespace TheDiary.Views
                     // A null or empty stream is ignored, leaving the node without a picture.
                     if (imageStream != null && imageStream.Length > 0)
                     {
-                        comment.CommenterProfilePictureSource = ImageSource.FromStream(() => imageStream);
+                        var pictureBytes = await ReadStreamBytesAsync(imageStream);
+                        comment.CommenterProfilePictureSource = ImageSource.FromStream(() => new MemoryStream(pictureBytes));
                     }
                 }
                 catch (Exception ex)
@@ -335,6 +337,13 @@ namespace TheDiary.Views
             {
                 await LoadCommenterImageRecursive(reply);
             }
+        }
+
+        private static async Task<byte[]> ReadStreamBytesAsync(Stream stream)
+        {
+            using var buffer = new MemoryStream();
+            await stream.CopyToAsync(buffer);
+            return buffer.ToArray();
         }
 
         private async Task ToggleLikeAsync()
