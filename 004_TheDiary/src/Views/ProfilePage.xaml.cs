@@ -20,6 +20,7 @@ public partial class ProfilePage : ContentPage, INotifyPropertyChanged
     private UserProfileDto _profile;
     private readonly ApiService _apiService = new();
     private int _currentUserId;
+    private bool _isTogglingFollow;
 
     public int UserId
     {
@@ -106,6 +107,9 @@ public partial class ProfilePage : ContentPage, INotifyPropertyChanged
 
     private async Task ToggleFollowAsync()
     {
+        if (_isTogglingFollow)
+            return;
+        _isTogglingFollow = true;
         try
         {
             // This is read before the await so that the local update matches the request that was
@@ -128,6 +132,10 @@ public partial class ProfilePage : ContentPage, INotifyPropertyChanged
         catch (Exception ex)
         {
             await DisplayAlert("Fehler", $"Aktion fehlgeschlagen: {ex.Message}", "OK");
+        }
+        finally
+        {
+            _isTogglingFollow = false;
         }
     }
 }
