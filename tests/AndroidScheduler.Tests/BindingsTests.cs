@@ -12,7 +12,7 @@ using Xunit;
 
 namespace AndroidScheduler.Tests {
     public class BindingsTests {
-        // Issue 3: a native day view and a day view info made through the bindings; the Java
+        // A native day view and a day view info made through the bindings; the Java
         // side must have received the constructor, the factory calls with their arguments in
         // order, and the reset of the layout with that view info.
         [Fact]
