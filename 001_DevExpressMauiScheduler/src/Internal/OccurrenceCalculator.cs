@@ -1,5 +1,5 @@
 /*
- * The bases of the occurrence calculators in removed.cs. A calculator turns an occurrence index
+ * The bases of the occurrence calculators in Helpers.cs. A calculator turns an occurrence index
  * into that occurrence's start: it steps in the pattern's own time zone (the base zone) from
  * StartTimeBase, skipping IndexOffset periods that lie before the pattern's start, and converts
  * the result to operation time. Starts grow with the index, which FindFirstOccurrenceIndex uses to
