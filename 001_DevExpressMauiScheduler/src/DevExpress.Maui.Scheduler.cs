@@ -11,15 +11,13 @@ namespace DevExpress.Maui.Scheduler {
         /// 7 days. Fractions of a day are ignored.
         /// </summary>
         internal override void NavigateForward(int delta) {
-            System.DateTime a = Start;
-            a = a.Add(System.TimeSpan.FromDays(ActualVisibleIntervals.Interval.Duration.Days));
+            System.DateTime start = Start.Add(System.TimeSpan.FromDays(ActualVisibleIntervals.Interval.Duration.Days));
             // Passing only the date drops any time of day picked up from Start.
-            ShiftStartAndCellSelection(a.Date);
+            ShiftStartAndCellSelection(start.Date);
         }
         internal override void NavigateBackward(int delta) {
-            System.DateTime a = Start;
-            a = a.Add(-System.TimeSpan.FromDays(ActualVisibleIntervals.Interval.Duration.Days));
-            ShiftStartAndCellSelection(a.Date);
+            System.DateTime start = Start.Add(-System.TimeSpan.FromDays(ActualVisibleIntervals.Interval.Duration.Days));
+            ShiftStartAndCellSelection(start.Date);
         }
         /// <summary>
         /// Only moves Start when no limit interval is set. Otherwise navigation leaves the view
@@ -27,13 +25,13 @@ namespace DevExpress.Maui.Scheduler {
         /// </summary>
         private void ShiftStartAndCellSelection(System.DateTime start) {
             if(!HasLimitInterval) {
-                System.DateTime a = ActualVisibleIntervals[0].Start;
-                System.TimeSpan b = CalculateVisibleIntervals(start).Start - a;
+                System.DateTime visibleStart = ActualVisibleIntervals[0].Start;
+                System.TimeSpan offset = CalculateVisibleIntervals(start).Start - visibleStart;
                 if(ShowWorkTimeOnly) {
-                    b += ActualWorkTime.Start;
+                    offset += ActualWorkTime.Start;
                 }
                 // The cell selection moves with the view: to the first cell of the new range.
-                DataStorage?.UpdateCellSelection(new DateTimeRange(a + b, TimeScale));
+                DataStorage?.UpdateCellSelection(new DateTimeRange(visibleStart + offset, TimeScale));
                 DevExpress.Maui.Scheduler.Internal.VisibleIntervalsHelper.Update(this, start);
             }
         }
@@ -47,23 +45,23 @@ namespace DevExpress.Maui.Scheduler {
         /// goes through CalcActualVisibleIntervals like the visible range.
         /// </summary>
         protected override System.Collections.Generic.IList<DateTimeRange> CreatePrevExtraVisibleIntervals() {
-            DevExpress.Maui.Scheduler.Internal.DateTimeRangeCollection a = CalculateVisibleIntervals(Start.Add(-System.TimeSpan.FromDays(7)));
-            DevExpress.Maui.Scheduler.Internal.DateTimeRangeCollection b = DevExpress.Maui.Scheduler.Internal.VisibleIntervalsHelper.CreateDaysIntervals(new System.Collections.Generic.List<System.DateTime>() { System.Linq.Enumerable.First(a).Start.AddDays(-1) });
+            DevExpress.Maui.Scheduler.Internal.DateTimeRangeCollection intervals = CalculateVisibleIntervals(Start.Add(-System.TimeSpan.FromDays(7)));
+            DevExpress.Maui.Scheduler.Internal.DateTimeRangeCollection extraDay = DevExpress.Maui.Scheduler.Internal.VisibleIntervalsHelper.CreateDaysIntervals(new System.Collections.Generic.List<System.DateTime>() { System.Linq.Enumerable.First(intervals).Start.AddDays(-1) });
             // Inserting at index 0 keeps the collection in date order.
-            a.Insert(0, System.Linq.Enumerable.First(b));
-            a = CalcActualVisibleIntervals(a);
-            return a;
+            intervals.Insert(0, System.Linq.Enumerable.First(extraDay));
+            intervals = CalcActualVisibleIntervals(intervals);
+            return intervals;
         }
         /// <summary>
         /// Takes the week after Start plus one day after the start of its last interval, appended
         /// so the order stays ascending.
         /// </summary>
         protected override System.Collections.Generic.IList<DateTimeRange> CreateNextExtraVisibleIntervals() {
-            DevExpress.Maui.Scheduler.Internal.DateTimeRangeCollection a = CalculateVisibleIntervals(Start.Add(System.TimeSpan.FromDays(7)));
-            DevExpress.Maui.Scheduler.Internal.DateTimeRangeCollection b = DevExpress.Maui.Scheduler.Internal.VisibleIntervalsHelper.CreateDaysIntervals(new System.Collections.Generic.List<System.DateTime>() { System.Linq.Enumerable.Last(a).Start.AddDays(1) });
-            a.Add(System.Linq.Enumerable.First(b));
-            a = CalcActualVisibleIntervals(a);
-            return a;
+            DevExpress.Maui.Scheduler.Internal.DateTimeRangeCollection intervals = CalculateVisibleIntervals(Start.Add(System.TimeSpan.FromDays(7)));
+            DevExpress.Maui.Scheduler.Internal.DateTimeRangeCollection extraDay = DevExpress.Maui.Scheduler.Internal.VisibleIntervalsHelper.CreateDaysIntervals(new System.Collections.Generic.List<System.DateTime>() { System.Linq.Enumerable.Last(intervals).Start.AddDays(1) });
+            intervals.Add(System.Linq.Enumerable.First(extraDay));
+            intervals = CalcActualVisibleIntervals(intervals);
+            return intervals;
         }
     }
 }
@@ -98,22 +96,22 @@ namespace DevExpress.Maui.Scheduler {
         /// always being the calendar day before.
         /// </summary>
         protected override System.Collections.Generic.IList<DateTimeRange> CreatePrevExtraVisibleIntervals() {
-            DevExpress.Maui.Scheduler.Internal.DateTimeRangeCollection a = CalculateVisibleIntervals(Start.Add(-System.TimeSpan.FromDays(7)));
-            DevExpress.Maui.Scheduler.Internal.DateTimeRangeCollection b = DevExpress.Maui.Scheduler.Internal.VisibleIntervalsHelper.CreateDaysIntervals(DevExpress.Maui.Scheduler.Internal.DaysHelper.TryShiftToPrevWorkDay(new System.Collections.Generic.List<System.DateTime>() { System.Linq.Enumerable.First(a).Start }, WorkDays));
-            a.Insert(0, System.Linq.Enumerable.First(b));
-            a = CalcActualVisibleIntervals(a);
-            return a;
+            DevExpress.Maui.Scheduler.Internal.DateTimeRangeCollection intervals = CalculateVisibleIntervals(Start.Add(-System.TimeSpan.FromDays(7)));
+            DevExpress.Maui.Scheduler.Internal.DateTimeRangeCollection extraDay = DevExpress.Maui.Scheduler.Internal.VisibleIntervalsHelper.CreateDaysIntervals(DevExpress.Maui.Scheduler.Internal.DaysHelper.TryShiftToPrevWorkDay(new System.Collections.Generic.List<System.DateTime>() { System.Linq.Enumerable.First(intervals).Start }, WorkDays));
+            intervals.Insert(0, System.Linq.Enumerable.First(extraDay));
+            intervals = CalcActualVisibleIntervals(intervals);
+            return intervals;
         }
         /// <summary>
         /// The extra trailing day comes from the last interval's start passed through
         /// TryShiftToNextWorkDay with WorkDays, and it is appended to keep ascending order.
         /// </summary>
         protected override System.Collections.Generic.IList<DateTimeRange> CreateNextExtraVisibleIntervals() {
-            DevExpress.Maui.Scheduler.Internal.DateTimeRangeCollection a = CalculateVisibleIntervals(Start.Add(System.TimeSpan.FromDays(7)));
-            DevExpress.Maui.Scheduler.Internal.DateTimeRangeCollection b = DevExpress.Maui.Scheduler.Internal.VisibleIntervalsHelper.CreateDaysIntervals(DevExpress.Maui.Scheduler.Internal.DaysHelper.TryShiftToNextWorkDay(new System.Collections.Generic.List<System.DateTime>() { System.Linq.Enumerable.Last(a).Start }, WorkDays));
-            a.Add(System.Linq.Enumerable.First(b));
-            a = CalcActualVisibleIntervals(a);
-            return a;
+            DevExpress.Maui.Scheduler.Internal.DateTimeRangeCollection intervals = CalculateVisibleIntervals(Start.Add(System.TimeSpan.FromDays(7)));
+            DevExpress.Maui.Scheduler.Internal.DateTimeRangeCollection extraDay = DevExpress.Maui.Scheduler.Internal.VisibleIntervalsHelper.CreateDaysIntervals(DevExpress.Maui.Scheduler.Internal.DaysHelper.TryShiftToNextWorkDay(new System.Collections.Generic.List<System.DateTime>() { System.Linq.Enumerable.Last(intervals).Start }, WorkDays));
+            intervals.Add(System.Linq.Enumerable.First(extraDay));
+            intervals = CalcActualVisibleIntervals(intervals);
+            return intervals;
         }
         /// <summary>
         /// Does nothing when a limit interval is set. Otherwise Start is updated through
@@ -121,13 +119,13 @@ namespace DevExpress.Maui.Scheduler {
         /// </summary>
         private void ShiftStartAndCellSelection(System.DateTime start) {
             if(!HasLimitInterval) {
-                System.DateTime a = ActualVisibleIntervals[0].Start;
-                System.TimeSpan b = CalculateVisibleIntervals(start).Start - a;
+                System.DateTime visibleStart = ActualVisibleIntervals[0].Start;
+                System.TimeSpan offset = CalculateVisibleIntervals(start).Start - visibleStart;
                 if(ShowWorkTimeOnly) {
-                    b += ActualWorkTime.Start;
+                    offset += ActualWorkTime.Start;
                 }
                 // The cell selection moves with the view: to the first cell of the new range.
-                DataStorage?.UpdateCellSelection(new DateTimeRange(a + b, TimeScale));
+                DataStorage?.UpdateCellSelection(new DateTimeRange(visibleStart + offset, TimeScale));
                 DevExpress.Maui.Scheduler.Internal.VisibleIntervalsHelper.Update(this, start);
             }
         }
@@ -137,23 +135,23 @@ namespace DevExpress.Maui.Scheduler {
     [DevExpress.Licensing.DXLicenseMAUIAttribute]
     public class MonthView : DevExpress.Maui.Scheduler.ViewBase, DevExpress.Maui.Core.Internal.IAppearanceOwner {
         static MonthView() {
-            DevExpress.Maui.Core.Internal.BPRegistrar<DevExpress.Maui.Scheduler.MonthView> a = new DevExpress.Maui.Core.Internal.BPRegistrar<DevExpress.Maui.Scheduler.MonthView>();
-            AppointmentAppearanceProperty = a.Create<DevExpress.Maui.Scheduler.AppointmentAppearance>("AppointmentAppearance", default(DevExpress.Maui.Scheduler.AppointmentAppearance), new DevExpress.Maui.Core.Internal.BPChangeDelegate<DevExpress.Maui.Scheduler.MonthView, DevExpress.Maui.Scheduler.AppointmentAppearance>(DevExpress.Maui.Scheduler.ViewBase.OnViewAppearanceChanged), default(DevExpress.Maui.Core.Internal.BPCoerceDelegate<DevExpress.Maui.Scheduler.MonthView, DevExpress.Maui.Scheduler.AppointmentAppearance>), default(DevExpress.Maui.Core.Internal.BPValidateDelegate<DevExpress.Maui.Scheduler.MonthView>), Microsoft.Maui.Controls.BindingMode.OneWay);
+            DevExpress.Maui.Core.Internal.BPRegistrar<DevExpress.Maui.Scheduler.MonthView> registrar = new DevExpress.Maui.Core.Internal.BPRegistrar<DevExpress.Maui.Scheduler.MonthView>();
+            AppointmentAppearanceProperty = registrar.Create<DevExpress.Maui.Scheduler.AppointmentAppearance>("AppointmentAppearance", default(DevExpress.Maui.Scheduler.AppointmentAppearance), new DevExpress.Maui.Core.Internal.BPChangeDelegate<DevExpress.Maui.Scheduler.MonthView, DevExpress.Maui.Scheduler.AppointmentAppearance>(DevExpress.Maui.Scheduler.ViewBase.OnViewAppearanceChanged), default(DevExpress.Maui.Core.Internal.BPCoerceDelegate<DevExpress.Maui.Scheduler.MonthView, DevExpress.Maui.Scheduler.AppointmentAppearance>), default(DevExpress.Maui.Core.Internal.BPValidateDelegate<DevExpress.Maui.Scheduler.MonthView>), Microsoft.Maui.Controls.BindingMode.OneWay);
             // Template and height changes rebuild the view, while appearance changes go through
             // the shared OnViewAppearanceChanged handler.
-            AppointmentTemplateProperty = a.Create<Microsoft.Maui.Controls.DataTemplate>("AppointmentTemplate", default(Microsoft.Maui.Controls.DataTemplate), new DevExpress.Maui.Core.Internal.BPChangeDelegate<DevExpress.Maui.Scheduler.MonthView, Microsoft.Maui.Controls.DataTemplate>((x, ov, nv) => x.Rebuild()), default(DevExpress.Maui.Core.Internal.BPCoerceDelegate<DevExpress.Maui.Scheduler.MonthView, Microsoft.Maui.Controls.DataTemplate>), default(DevExpress.Maui.Core.Internal.BPValidateDelegate<DevExpress.Maui.Scheduler.MonthView>), Microsoft.Maui.Controls.BindingMode.OneWay);
-            AppointmentHeightProperty = a.Create<double>("AppointmentHeight", 24d, new DevExpress.Maui.Core.Internal.BPChangeDelegate<DevExpress.Maui.Scheduler.MonthView, double>((x, ov, nv) => x.Rebuild()), default(DevExpress.Maui.Core.Internal.BPCoerceDelegate<DevExpress.Maui.Scheduler.MonthView, double>), default(DevExpress.Maui.Core.Internal.BPValidateDelegate<DevExpress.Maui.Scheduler.MonthView>), Microsoft.Maui.Controls.BindingMode.OneWay);
-            CellAppearanceProperty = a.Create<DevExpress.Maui.Scheduler.MonthViewCellAppearance>("CellAppearance", default(DevExpress.Maui.Scheduler.MonthViewCellAppearance), new DevExpress.Maui.Core.Internal.BPChangeDelegate<DevExpress.Maui.Scheduler.MonthView, DevExpress.Maui.Scheduler.MonthViewCellAppearance>(DevExpress.Maui.Scheduler.ViewBase.OnViewAppearanceChanged), default(DevExpress.Maui.Core.Internal.BPCoerceDelegate<DevExpress.Maui.Scheduler.MonthView, DevExpress.Maui.Scheduler.MonthViewCellAppearance>), default(DevExpress.Maui.Core.Internal.BPValidateDelegate<DevExpress.Maui.Scheduler.MonthView>), Microsoft.Maui.Controls.BindingMode.OneWay);
-            CellTemplateProperty = a.Create<Microsoft.Maui.Controls.DataTemplate>("CellTemplate", default(Microsoft.Maui.Controls.DataTemplate), new DevExpress.Maui.Core.Internal.BPChangeDelegate<DevExpress.Maui.Scheduler.MonthView, Microsoft.Maui.Controls.DataTemplate>((x, oldValue, newValue) => x.Rebuild()), default(DevExpress.Maui.Core.Internal.BPCoerceDelegate<DevExpress.Maui.Scheduler.MonthView, Microsoft.Maui.Controls.DataTemplate>), default(DevExpress.Maui.Core.Internal.BPValidateDelegate<DevExpress.Maui.Scheduler.MonthView>), Microsoft.Maui.Controls.BindingMode.OneWay);
-            HeaderItemAppearanceProperty = a.Create<DevExpress.Maui.Scheduler.MonthViewHeaderItemAppearance>("HeaderItemAppearance", default(DevExpress.Maui.Scheduler.MonthViewHeaderItemAppearance), new DevExpress.Maui.Core.Internal.BPChangeDelegate<DevExpress.Maui.Scheduler.MonthView, DevExpress.Maui.Scheduler.MonthViewHeaderItemAppearance>(DevExpress.Maui.Scheduler.ViewBase.OnViewAppearanceChanged), default(DevExpress.Maui.Core.Internal.BPCoerceDelegate<DevExpress.Maui.Scheduler.MonthView, DevExpress.Maui.Scheduler.MonthViewHeaderItemAppearance>), default(DevExpress.Maui.Core.Internal.BPValidateDelegate<DevExpress.Maui.Scheduler.MonthView>), Microsoft.Maui.Controls.BindingMode.OneWay);
-            HeaderItemTemplateProperty = a.Create<Microsoft.Maui.Controls.DataTemplate>("HeaderItemTemplate", default(Microsoft.Maui.Controls.DataTemplate), new DevExpress.Maui.Core.Internal.BPChangeDelegate<DevExpress.Maui.Scheduler.MonthView, Microsoft.Maui.Controls.DataTemplate>((x, oldValue, newValue) => x.Rebuild()), default(DevExpress.Maui.Core.Internal.BPCoerceDelegate<DevExpress.Maui.Scheduler.MonthView, Microsoft.Maui.Controls.DataTemplate>), default(DevExpress.Maui.Core.Internal.BPValidateDelegate<DevExpress.Maui.Scheduler.MonthView>), Microsoft.Maui.Controls.BindingMode.OneWay);
+            AppointmentTemplateProperty = registrar.Create<Microsoft.Maui.Controls.DataTemplate>("AppointmentTemplate", default(Microsoft.Maui.Controls.DataTemplate), new DevExpress.Maui.Core.Internal.BPChangeDelegate<DevExpress.Maui.Scheduler.MonthView, Microsoft.Maui.Controls.DataTemplate>((x, ov, nv) => x.Rebuild()), default(DevExpress.Maui.Core.Internal.BPCoerceDelegate<DevExpress.Maui.Scheduler.MonthView, Microsoft.Maui.Controls.DataTemplate>), default(DevExpress.Maui.Core.Internal.BPValidateDelegate<DevExpress.Maui.Scheduler.MonthView>), Microsoft.Maui.Controls.BindingMode.OneWay);
+            AppointmentHeightProperty = registrar.Create<double>("AppointmentHeight", 24d, new DevExpress.Maui.Core.Internal.BPChangeDelegate<DevExpress.Maui.Scheduler.MonthView, double>((x, ov, nv) => x.Rebuild()), default(DevExpress.Maui.Core.Internal.BPCoerceDelegate<DevExpress.Maui.Scheduler.MonthView, double>), default(DevExpress.Maui.Core.Internal.BPValidateDelegate<DevExpress.Maui.Scheduler.MonthView>), Microsoft.Maui.Controls.BindingMode.OneWay);
+            CellAppearanceProperty = registrar.Create<DevExpress.Maui.Scheduler.MonthViewCellAppearance>("CellAppearance", default(DevExpress.Maui.Scheduler.MonthViewCellAppearance), new DevExpress.Maui.Core.Internal.BPChangeDelegate<DevExpress.Maui.Scheduler.MonthView, DevExpress.Maui.Scheduler.MonthViewCellAppearance>(DevExpress.Maui.Scheduler.ViewBase.OnViewAppearanceChanged), default(DevExpress.Maui.Core.Internal.BPCoerceDelegate<DevExpress.Maui.Scheduler.MonthView, DevExpress.Maui.Scheduler.MonthViewCellAppearance>), default(DevExpress.Maui.Core.Internal.BPValidateDelegate<DevExpress.Maui.Scheduler.MonthView>), Microsoft.Maui.Controls.BindingMode.OneWay);
+            CellTemplateProperty = registrar.Create<Microsoft.Maui.Controls.DataTemplate>("CellTemplate", default(Microsoft.Maui.Controls.DataTemplate), new DevExpress.Maui.Core.Internal.BPChangeDelegate<DevExpress.Maui.Scheduler.MonthView, Microsoft.Maui.Controls.DataTemplate>((x, oldValue, newValue) => x.Rebuild()), default(DevExpress.Maui.Core.Internal.BPCoerceDelegate<DevExpress.Maui.Scheduler.MonthView, Microsoft.Maui.Controls.DataTemplate>), default(DevExpress.Maui.Core.Internal.BPValidateDelegate<DevExpress.Maui.Scheduler.MonthView>), Microsoft.Maui.Controls.BindingMode.OneWay);
+            HeaderItemAppearanceProperty = registrar.Create<DevExpress.Maui.Scheduler.MonthViewHeaderItemAppearance>("HeaderItemAppearance", default(DevExpress.Maui.Scheduler.MonthViewHeaderItemAppearance), new DevExpress.Maui.Core.Internal.BPChangeDelegate<DevExpress.Maui.Scheduler.MonthView, DevExpress.Maui.Scheduler.MonthViewHeaderItemAppearance>(DevExpress.Maui.Scheduler.ViewBase.OnViewAppearanceChanged), default(DevExpress.Maui.Core.Internal.BPCoerceDelegate<DevExpress.Maui.Scheduler.MonthView, DevExpress.Maui.Scheduler.MonthViewHeaderItemAppearance>), default(DevExpress.Maui.Core.Internal.BPValidateDelegate<DevExpress.Maui.Scheduler.MonthView>), Microsoft.Maui.Controls.BindingMode.OneWay);
+            HeaderItemTemplateProperty = registrar.Create<Microsoft.Maui.Controls.DataTemplate>("HeaderItemTemplate", default(Microsoft.Maui.Controls.DataTemplate), new DevExpress.Maui.Core.Internal.BPChangeDelegate<DevExpress.Maui.Scheduler.MonthView, Microsoft.Maui.Controls.DataTemplate>((x, oldValue, newValue) => x.Rebuild()), default(DevExpress.Maui.Core.Internal.BPCoerceDelegate<DevExpress.Maui.Scheduler.MonthView, Microsoft.Maui.Controls.DataTemplate>), default(DevExpress.Maui.Core.Internal.BPValidateDelegate<DevExpress.Maui.Scheduler.MonthView>), Microsoft.Maui.Controls.BindingMode.OneWay);
             // Defaults to six week rows. Values pass through CoerceWeekCount before
             // OnWeekCountChanged runs.
-            WeekCountProperty = a.Create<int>("WeekCount", 6, new DevExpress.Maui.Core.Internal.BPChangeDelegate<DevExpress.Maui.Scheduler.MonthView, int>((x, ov, nv) => x.OnWeekCountChanged()), new DevExpress.Maui.Core.Internal.BPCoerceDelegate<DevExpress.Maui.Scheduler.MonthView, int>((x, v) => x.CoerceWeekCount(v)), default(DevExpress.Maui.Core.Internal.BPValidateDelegate<DevExpress.Maui.Scheduler.MonthView>), Microsoft.Maui.Controls.BindingMode.OneWay);
-            ShowWorkDaysOnlyProperty = a.Create<bool>("ShowWorkDaysOnly", false, new DevExpress.Maui.Core.Internal.BPChangeDelegate<DevExpress.Maui.Scheduler.MonthView, bool>((x, ov, nv) => x.ShowWorkDaysOnlyChanged()), default(DevExpress.Maui.Core.Internal.BPCoerceDelegate<DevExpress.Maui.Scheduler.MonthView, bool>), default(DevExpress.Maui.Core.Internal.BPValidateDelegate<DevExpress.Maui.Scheduler.MonthView>), Microsoft.Maui.Controls.BindingMode.OneWay);
+            WeekCountProperty = registrar.Create<int>("WeekCount", 6, new DevExpress.Maui.Core.Internal.BPChangeDelegate<DevExpress.Maui.Scheduler.MonthView, int>((x, ov, nv) => x.OnWeekCountChanged()), new DevExpress.Maui.Core.Internal.BPCoerceDelegate<DevExpress.Maui.Scheduler.MonthView, int>((x, v) => x.CoerceWeekCount(v)), default(DevExpress.Maui.Core.Internal.BPValidateDelegate<DevExpress.Maui.Scheduler.MonthView>), Microsoft.Maui.Controls.BindingMode.OneWay);
+            ShowWorkDaysOnlyProperty = registrar.Create<bool>("ShowWorkDaysOnly", false, new DevExpress.Maui.Core.Internal.BPChangeDelegate<DevExpress.Maui.Scheduler.MonthView, bool>((x, ov, nv) => x.ShowWorkDaysOnlyChanged()), default(DevExpress.Maui.Core.Internal.BPCoerceDelegate<DevExpress.Maui.Scheduler.MonthView, bool>), default(DevExpress.Maui.Core.Internal.BPValidateDelegate<DevExpress.Maui.Scheduler.MonthView>), Microsoft.Maui.Controls.BindingMode.OneWay);
             // Queues an ActiveViewChanged action instead of rebuilding at once, unlike the
             // template and height properties.
-            StretchAppointmentsProperty = a.Create<bool>("StretchAppointments", false, new DevExpress.Maui.Core.Internal.BPChangeDelegate<DevExpress.Maui.Scheduler.MonthView, bool>((x, ov, nv) => x.QueueApplyChanges(DevExpress.Maui.Scheduler.Internal.SchedulerChangeActions.ActiveViewChanged)), default(DevExpress.Maui.Core.Internal.BPCoerceDelegate<DevExpress.Maui.Scheduler.MonthView, bool>), default(DevExpress.Maui.Core.Internal.BPValidateDelegate<DevExpress.Maui.Scheduler.MonthView>), Microsoft.Maui.Controls.BindingMode.OneWay);
+            StretchAppointmentsProperty = registrar.Create<bool>("StretchAppointments", false, new DevExpress.Maui.Core.Internal.BPChangeDelegate<DevExpress.Maui.Scheduler.MonthView, bool>((x, ov, nv) => x.QueueApplyChanges(DevExpress.Maui.Scheduler.Internal.SchedulerChangeActions.ActiveViewChanged)), default(DevExpress.Maui.Core.Internal.BPCoerceDelegate<DevExpress.Maui.Scheduler.MonthView, bool>), default(DevExpress.Maui.Core.Internal.BPValidateDelegate<DevExpress.Maui.Scheduler.MonthView>), Microsoft.Maui.Controls.BindingMode.OneWay);
         }
         private readonly DevExpress.Maui.Scheduler.Internal.Locker weekCountChangedLocker = new DevExpress.Maui.Scheduler.Internal.Locker();
         public static readonly Microsoft.Maui.Controls.BindableProperty HeaderItemAppearanceProperty;
@@ -195,8 +193,8 @@ namespace DevExpress.Maui.Scheduler {
         internal void UpdateStartOnScroll(System.DateTime start) {
             // With a limit interval set, scrolling leaves Start unchanged.
             if(!HasLimitInterval) {
-                System.DateTime a = CalculateVisibleIntervals(start).Start;
-                DevExpress.Maui.Scheduler.Internal.VisibleIntervalsHelper.Update(this, a);
+                System.DateTime intervalStart = CalculateVisibleIntervals(start).Start;
+                DevExpress.Maui.Scheduler.Internal.VisibleIntervalsHelper.Update(this, intervalStart);
             }
         }
         /// <summary>
@@ -272,8 +270,8 @@ namespace DevExpress.Maui.Scheduler {
         /// </summary>
         void ShiftStart(System.DateTime start) {
             if(!HasLimitInterval) {
-                System.DateTime a = CalculateVisibleIntervals(start).Start;
-                DevExpress.Maui.Scheduler.Internal.VisibleIntervalsHelper.Update(this, a);
+                System.DateTime intervalStart = CalculateVisibleIntervals(start).Start;
+                DevExpress.Maui.Scheduler.Internal.VisibleIntervalsHelper.Update(this, intervalStart);
             }
         }
         /// <summary>
@@ -282,18 +280,16 @@ namespace DevExpress.Maui.Scheduler {
         /// spans 7 weeks.
         /// </summary>
         protected override System.Collections.Generic.IList<DateTimeRange> CreatePrevExtraVisibleIntervals() {
-            System.DateTime a = Start;
-            a = a.Add(-System.TimeSpan.FromDays(7 * (WeekCount + 1)));
-            return new System.Collections.Generic.List<DateTimeRange>(DevExpress.Maui.Scheduler.Internal.VisibleIntervalsHelper.CreateMonthIntervals(a.Date, WeekCount + 1, FirstDayOfWeek));
+            System.DateTime start = Start.Add(-System.TimeSpan.FromDays(7 * (WeekCount + 1)));
+            return new System.Collections.Generic.List<DateTimeRange>(DevExpress.Maui.Scheduler.Internal.VisibleIntervalsHelper.CreateMonthIntervals(start.Date, WeekCount + 1, FirstDayOfWeek));
         }
         /// <summary>
         /// Starts 7 * WeekCount days after Start, right after the visible weeks, and spans
         /// WeekCount + 1 weeks. With WeekCount 6 it starts 42 days ahead and also covers 7 weeks.
         /// </summary>
         protected override System.Collections.Generic.IList<DateTimeRange> CreateNextExtraVisibleIntervals() {
-            System.DateTime a = Start;
-            a = a.Add(System.TimeSpan.FromDays(7 * WeekCount));
-            return new System.Collections.Generic.List<DateTimeRange>(DevExpress.Maui.Scheduler.Internal.VisibleIntervalsHelper.CreateMonthIntervals(a.Date, WeekCount + 1, FirstDayOfWeek));
+            System.DateTime start = Start.Add(System.TimeSpan.FromDays(7 * WeekCount));
+            return new System.Collections.Generic.List<DateTimeRange>(DevExpress.Maui.Scheduler.Internal.VisibleIntervalsHelper.CreateMonthIntervals(start.Date, WeekCount + 1, FirstDayOfWeek));
         }
         protected override Scheduler.DateTimeRange AddBufferedInterval(Scheduler.DateTimeRange lastInterval, bool before) {
             return base.AddBufferedInterval(lastInterval, before);
