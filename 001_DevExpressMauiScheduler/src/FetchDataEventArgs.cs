@@ -60,36 +60,35 @@ namespace DevExpress.Maui.Scheduler {
         }
 
         Expression<Func<T, bool>> CreateLambda<T>() {
-            var tOrders = Expression.Parameter(typeof(T));
-            var expStart = mapping == null ? Expression.PropertyOrField(tOrders, "QueryStart") : GetExp(tOrders, mapping.QueryStart.FieldNamePath);
-            var expEnd = mapping == null ? Expression.PropertyOrField(tOrders, "QueryEnd") : GetExp(tOrders, mapping.QueryEnd.FieldNamePath);
+            var itemParameter = Expression.Parameter(typeof(T));
+            var expStart = mapping == null ? Expression.PropertyOrField(itemParameter, "QueryStart") : GetExp(itemParameter, mapping.QueryStart.FieldNamePath);
+            var expEnd = mapping == null ? Expression.PropertyOrField(itemParameter, "QueryEnd") : GetExp(itemParameter, mapping.QueryEnd.FieldNamePath);
             // Together with the next line, this forms an overlap test: start < Interval.End and
             // end >= Interval.Start. For 9:00–10:00, an item from 8:30 to 9:00 matches because its
             // end equals the start, while one starting at 10:00 does not.
             var res = Expression.LessThan(expStart, Expression.Constant(Interval.End));
             var res2 = Expression.GreaterThanOrEqual(expEnd, Expression.Constant(Interval.Start));
-            var result = Expression.Lambda<Func<T, bool>>(Expression.And(res, res2), tOrders);
-            return result;
+            return Expression.Lambda<Func<T, bool>>(Expression.And(res, res2), itemParameter);
         }
         Expression<Func<T, bool>> CreateLambdaIds<T>() {
             // With no mapping the element type is object, so Contains compares the ids as objects.
             var type = mapping != null ? GetType<T>(mapping.Id.FieldNamePath) : typeof(object);
-            ParameterExpression tOrders = Expression.Parameter(typeof(T));
-            Expression expStart = mapping == null ? Expression.PropertyOrField(tOrders, "Id") : GetExp(tOrders, mapping.Id.FieldNamePath);
-            if(mapping == null && expStart.Type.IsValueType)
-                expStart = Expression.Convert(expStart, typeof(object));
+            ParameterExpression itemParameter = Expression.Parameter(typeof(T));
+            Expression idExpression = mapping == null ? Expression.PropertyOrField(itemParameter, "Id") : GetExp(itemParameter, mapping.Id.FieldNamePath);
+            if(mapping == null && idExpression.Type.IsValueType)
+                idExpression = Expression.Convert(idExpression, typeof(object));
 
             // OfType drops ids that are not of the member's type, and ToArray makes a typed array
             // constant so the generic Contains gets a matching argument.
-            var method = typeof(Enumerable).GetMethod("OfType")
+            var typedIds = typeof(Enumerable).GetMethod("OfType")
                                            .MakeGenericMethod(type)
                                            .Invoke(null, new object[] { Ids });
             var ids = Expression.Constant(
                             typeof(Enumerable).GetMethod("ToArray")
                                             .MakeGenericMethod(type)
-                                            .Invoke(null, new object[] { method }));
+                                            .Invoke(null, new object[] { typedIds }));
             return Expression.Lambda<Func<T, bool>>(Expression.Call(typeof(Enumerable).GetMethods().Single(y => y.Name == "Contains" && y.GetParameters().Length == 2)
-                                             .MakeGenericMethod(type), ids, expStart), tOrders);
+                                             .MakeGenericMethod(type), ids, idExpression), itemParameter);
         }
 
         /// <summary>

@@ -286,12 +286,12 @@ namespace DevExpress.Maui.Scheduler {
 				intervals.AddRange(CreateNextExtraVisibleIntervals());
 			// This calls First() and Last(), so ActualVisibleIntervals must be non-empty when
 			// UseWideExtraRanges is off. Otherwise these throw on an empty list.
-			DateTimeRange beforeSceduled = AddBufferedInterval(intervals.First(), true);
-			if (beforeSceduled != DateTimeRange.Empty)
-				intervals.Insert(0, beforeSceduled);
-			DateTimeRange afterSced = AddBufferedInterval(intervals.Last(), false);
-			if (afterSced != DateTimeRange.Empty)
-				intervals.Add(afterSced);
+			DateTimeRange leadingBuffer = AddBufferedInterval(intervals.First(), true);
+			if (leadingBuffer != DateTimeRange.Empty)
+				intervals.Insert(0, leadingBuffer);
+			DateTimeRange trailingBuffer = AddBufferedInterval(intervals.Last(), false);
+			if (trailingBuffer != DateTimeRange.Empty)
+				intervals.Add(trailingBuffer);
 			return intervals;
 		}
 		#endregion

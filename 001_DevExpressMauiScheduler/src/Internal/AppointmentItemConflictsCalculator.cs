@@ -21,9 +21,9 @@ namespace DevExpress.Maui.Scheduler.Internal {
         /// interval that overlap the appointment.
         /// </summary>
         public List<AppointmentItem> CalculateConflicts(AppointmentItem appointment, DateTimeRange interval) {
-            return CalculateConflicts2(appointment, interval);
+            return CalculateConflictsCore(appointment, interval);
         }
-        List<AppointmentItem> CalculateConflicts2(AppointmentItem appointment, DateTimeRange interval) {
+        List<AppointmentItem> CalculateConflictsCore(AppointmentItem appointment, DateTimeRange interval) {
             List<AppointmentItem> conflictedAppointments = new List<AppointmentItem>();
             int count = appointments.Count;
             for (int i = 0; i < count; i++) {

@@ -223,7 +223,7 @@ public abstract class DayViewBaseHandler<T> : DevExpress.Maui.Scheduler.Android.
         Point point = new Point(hitInfo.X, hitInfo.Y);
         bool isCell = hitInfo.HitTest == DevExpress.Android.Scheduler.Views.Hittesting.SchedulerHitTest.Cell || hitInfo.HitTest == DevExpress.Android.Scheduler.Views.Hittesting.SchedulerHitTest.AllDayAreaCell;
         bool isAppointment = hitInfo.HitTest == DevExpress.Android.Scheduler.Views.Hittesting.SchedulerHitTest.Appointment || hitInfo.HitTest == DevExpress.Android.Scheduler.Views.Hittesting.SchedulerHitTest.AllDayAreaAppointment;
-        bool isAllDayString = hitInfo.HitTest == DevExpress.Android.Scheduler.Views.Hittesting.SchedulerHitTest.AllDayAreaCell || hitInfo.HitTest == DevExpress.Android.Scheduler.Views.Hittesting.SchedulerHitTest.AllDayAreaAppointment;
+        bool isAllDayArea = hitInfo.HitTest == DevExpress.Android.Scheduler.Views.Hittesting.SchedulerHitTest.AllDayAreaCell || hitInfo.HitTest == DevExpress.Android.Scheduler.Views.Hittesting.SchedulerHitTest.AllDayAreaAppointment;
         // Taps outside cells and appointments still raise an event, carrying only the touch point.
         if (!isCell && !isAppointment)
             return new SchedulerGestureEventArgs(point);
@@ -232,7 +232,7 @@ public abstract class DayViewBaseHandler<T> : DevExpress.Maui.Scheduler.Android.
         var visualData = Element.VisualData;
         var containerIndex = (int)hitInfo.Indices.Poll();
         if (visualData is DayViewVisualData dayVisualData) {
-            if (isAllDayString) {
+            if (isAllDayArea) {
                 // BinarySearch by LogicalIndex needs the containers sorted ascending by that
                 // index.
                 int index = dayVisualData.AllDayCellContainers.BinarySearch(containerIndex, vm => vm.LogicalIndex);
@@ -253,10 +253,10 @@ public abstract class DayViewBaseHandler<T> : DevExpress.Maui.Scheduler.Android.
             cellInterval = ((CellViewModel)container.Cells[(int)hitInfo.Indices.Poll()]).Interval;
         } else
             return new SchedulerGestureEventArgs(point);
-        var intervalInfo = new IntervalInfo(cellInterval.Start, cellInterval.End, isAllDayString);
+        var intervalInfo = new IntervalInfo(cellInterval.Start, cellInterval.End, isAllDayArea);
         if (isAppointment) {
             AppointmentViewModel appointmentVM;
-            if (isAllDayString) {
+            if (isAllDayArea) {
                 // In the all-day area the next value is an appointment id matched against Id, not
                 // a position in Appointments.
                 long appointmentId = (long)hitInfo.Indices.Poll();

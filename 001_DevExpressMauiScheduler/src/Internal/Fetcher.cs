@@ -165,16 +165,16 @@ namespace DevExpress.Maui.Scheduler.Internal {
 		/// fetches pass no ids, so they never remove anything.
 		/// </summary>
 		void AddResult(IEnumerable<T> items, IReadOnlyList<object> ids = null) {
-			List<object> existedItems = ids == null ? new List<object>() : new List<object>(ids);
+			List<object> unreturnedIds = ids == null ? new List<object>() : new List<object>(ids);
 			foreach(T item in items) {
-				T existances = schedulerItems.GetById(item.Id);
-				if(existances == null)
+				T existingItem = schedulerItems.GetById(item.Id);
+				if(existingItem == null)
 					schedulerItems.Add(item);
 				else
-					schedulerItems.Replace(existances.index, item);
-				existedItems.Remove(item.Id);
+					schedulerItems.Replace(existingItem.index, item);
+				unreturnedIds.Remove(item.Id);
 			}
-			foreach(var rem in existedItems)
+			foreach(var rem in unreturnedIds)
 				schedulerItems.Remove(schedulerItems.GetById(rem));
 		}
 		T CreateItem(Object source) {

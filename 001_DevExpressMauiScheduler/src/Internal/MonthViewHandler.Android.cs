@@ -135,7 +135,7 @@ public class MonthViewHandler : DevExpress.Maui.Scheduler.Android.Internal.Sched
         Point point = new Point(hitInfo.X, hitInfo.Y);
         bool isCell = hitInfo.HitTest == DevExpress.Android.Scheduler.Views.Hittesting.SchedulerHitTest.Cell || hitInfo.HitTest == DevExpress.Android.Scheduler.Views.Hittesting.SchedulerHitTest.AllDayAreaCell;
         bool isAppointment = hitInfo.HitTest == DevExpress.Android.Scheduler.Views.Hittesting.SchedulerHitTest.Appointment || hitInfo.HitTest == DevExpress.Android.Scheduler.Views.Hittesting.SchedulerHitTest.AllDayAreaAppointment;
-        bool isAllDayString = hitInfo.HitTest == DevExpress.Android.Scheduler.Views.Hittesting.SchedulerHitTest.AllDayAreaCell || hitInfo.HitTest == DevExpress.Android.Scheduler.Views.Hittesting.SchedulerHitTest.AllDayAreaAppointment;
+        bool isAllDayArea = hitInfo.HitTest == DevExpress.Android.Scheduler.Views.Hittesting.SchedulerHitTest.AllDayAreaCell || hitInfo.HitTest == DevExpress.Android.Scheduler.Views.Hittesting.SchedulerHitTest.AllDayAreaAppointment;
         if (!isCell && !isAppointment)
             return new SchedulerGestureEventArgs(point);
         DateTimeRange cellInterval = default;
@@ -143,7 +143,7 @@ public class MonthViewHandler : DevExpress.Maui.Scheduler.Android.Internal.Sched
         var visualData = Element.VisualData;
         var containerIndex = (int)hitInfo.Indices.Poll();
         if (visualData is DayViewVisualData dayVisualData) {
-            if (isAllDayString) {
+            if (isAllDayArea) {
                 int index = dayVisualData.AllDayCellContainers.BinarySearch(containerIndex, vm => vm.LogicalIndex);
                 container = dayVisualData.AllDayCellContainers[index];
                 cellInterval = container.Interval;
@@ -161,10 +161,10 @@ public class MonthViewHandler : DevExpress.Maui.Scheduler.Android.Internal.Sched
             cellInterval = ((CellViewModel)container.Cells[(int)hitInfo.Indices.Poll()]).Interval;
         } else
             return new SchedulerGestureEventArgs(point);
-        var intervalInfo = new IntervalInfo(cellInterval.Start, cellInterval.End, isAllDayString);
+        var intervalInfo = new IntervalInfo(cellInterval.Start, cellInterval.End, isAllDayArea);
         if (isAppointment) {
             AppointmentViewModel appointmentVM;
-            if (isAllDayString) {
+            if (isAllDayArea) {
                 long appointmentId = (long)hitInfo.Indices.Poll();
                 appointmentVM = container.Appointments.SingleOrDefault(aptVm => aptVm.Id == appointmentId);
             }

@@ -15,14 +15,14 @@ namespace DevExpress.Maui.Scheduler.Internal {
 			var weekRangeStart = DaysHelper.CreateWeekStart(start, firstDayOfWeek);
 			// Builds weekCount week-long ranges from the week start; the do-while adds one range
 			// even when weekCount is zero.
-			var endTicketCount = weekRangeStart.AddDays(7 * weekCount);
+			var end = weekRangeStart.AddDays(7 * weekCount);
 			var now = weekRangeStart;
 			do {
-				var remainingTicket = DateTime.MaxValue - now;
-				var dur = (remainingTicket < DateTimeHelper.WeekSpan) ? remainingTicket : DateTimeHelper.WeekSpan;
+				var remaining = DateTime.MaxValue - now;
+				var dur = (remaining < DateTimeHelper.WeekSpan) ? remaining : DateTimeHelper.WeekSpan;
 				result.Add(new DateTimeRange(now, dur));
 				now += dur;
-			} while (now < endTicketCount);
+			} while (now < end);
 			return result;
 		}
 		public static DateTimeRangeCollection CreateWeekIntervals(DateTime start, DayOfWeek firstDayOfWeek) {

@@ -407,12 +407,12 @@ namespace DevExpress.Maui.Scheduler.Android.Internal {
         static TextElementViewInfo CreateTextElementViewInfo(Context context, string text, TextDrawOptions drawOptions, Element element) {
             // The font starts as regular weight with default slant, and then the draw options'
             // attributes are applied, such as bold or italic.
-            var typeOfce = Font.OfSize(drawOptions.FontFamily, drawOptions.FontSize, FontWeight.Regular, FontSlant.Default, true).WithAttributes(drawOptions.FontAttributes).ConvertToTypeface(element);
+            var typeface = Font.OfSize(drawOptions.FontFamily, drawOptions.FontSize, FontWeight.Regular, FontSlant.Default, true).WithAttributes(drawOptions.FontAttributes).ConvertToTypeface(element);
             int color = drawOptions.Color.ToAndroidColor();
             // The font size is converted with the same context conversion as the other lengths, so
             // text scales along with the layout.
             int size = drawOptions.FontSize.ToNative(context);
-            return NativeObjectFactory.CreateTextElementViewInfo(text, typeOfce, color, size);
+            return NativeObjectFactory.CreateTextElementViewInfo(text, typeface, color, size);
         }
         static TimeIndicatorViewInfo CreateTimeIndicatorViewInfo(Context context, DayViewBase dayView) {
             DayViewBaseActualAppearance appearance = DayViewBase.GetActualAppearance(dayView);
