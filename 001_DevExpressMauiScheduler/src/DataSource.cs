@@ -120,7 +120,7 @@ namespace DevExpress.Maui.Scheduler {
 		#endregion #AppointmentMappings
 		#region #AppointmentLabelsSource
 		public object AppointmentLabelsSource {
-			get { return (object)GetValue(AppointmentLabelsSourceProperty); }
+			get { return GetValue(AppointmentLabelsSourceProperty); }
 			set { SetValue(AppointmentLabelsSourceProperty, value); }
 		}
 		#endregion #AppointmentLabelsSource
@@ -132,7 +132,7 @@ namespace DevExpress.Maui.Scheduler {
 		#endregion #AppointmentLabelMappings
 		#region #AppointmentStatusesSource
 		public object AppointmentStatusesSource {
-			get { return (object)GetValue(AppointmentStatusesSourceProperty); }
+			get { return GetValue(AppointmentStatusesSourceProperty); }
 			set { SetValue(AppointmentStatusesSourceProperty, value); }
 		}
 		#endregion #AppointmentStatusesSource

@@ -22,7 +22,7 @@ public static class ColorExtensions {
 	}
 
 	public static int ToOle(this Color color) {
-		return unchecked((byte)ComponentToByte(color.Red)) | ((byte)ComponentToByte(color.Green) << 8) | ((byte)ComponentToByte(color.Blue) << Win32BlueShift);
+		return unchecked((byte)ComponentToByte(color.Red)) | ((byte)ComponentToByte(color.Green) << Win32GreenShift) | ((byte)ComponentToByte(color.Blue) << Win32BlueShift);
 	}
 
 	public static Color FromArgb(int argb) {

@@ -279,7 +279,7 @@ namespace DevExpress.Maui.Scheduler.Internal {
 			DateTime lastDay = start;
 			target.Add(lastDay);
 			for (int i = 1; i < count; i++) {
-				if (DateTime.MaxValue - lastDay < TimeSpan.FromDays(1))
+				if (DateTime.MaxValue - lastDay < DateTimeHelper.DaySpan)
 					return;
 				lastDay = lastDay.AddDays(1);
 				target.Add(lastDay);

@@ -364,8 +364,7 @@ namespace DevExpress.Maui.Scheduler.Internal {
 				startTimeCurrent = OffsetDate(startTimeCurrent);
 			int daysInMonth = DateTime.DaysInMonth(startTimeCurrent.Year, startTimeCurrent.Month);
 			int day = (daysInMonth < RecurrenceInfo.DayNumber) ? daysInMonth : RecurrenceInfo.DayNumber;
-			startTimeCurrent = startTimeCurrent.AddDays(day - 1);
-			return startTimeCurrent;
+			return startTimeCurrent.AddDays(day - 1);
 		}
 	}
 	/// <summary>

@@ -199,9 +199,7 @@ namespace DevExpress.Maui.Scheduler.Internal {
             return ReminderXmlHelper.ToXml(value, o.TimeZoneEngine, o.TimeZoneId);
         }
         public static void BindCustomFields<T>(T o, IDataBinder<ExpandoDictionaryObject> binder, MappingsBase mappings) where T : SourceObjectContainer {
-            foreach(var m2 in mappings.CustomFieldMappings) {
-                // Copies the loop variable into a local before the lambdas capture it.
-                var m = m2;
+            foreach(var m in mappings.CustomFieldMappings) {
                 // Custom fields with no name or no mapping are skipped.
                 if(!string.IsNullOrEmpty(m.Name) && m.Mapping != null) {
                     binder.BindTwoWay(m.Name, m.Mapping.FieldName, (x, t) => ConvertBackCore(x[m.Name], vv => vv, m.Mapping, o), (x, v) =>

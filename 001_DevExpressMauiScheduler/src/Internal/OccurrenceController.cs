@@ -86,10 +86,8 @@ namespace DevExpress.Maui.Scheduler.Internal {
                 // interval itself has zero length.
                 if (start > intervalEnd || !isZeroDurationInterval && start == intervalEnd)
                     break;
-                int localIndex = index;
-                // localIndex is unused; the lambda captures start, so no new start calculation is
-                // made.
-                TreeOccurrenceInfo info = GetOccurrenceCore(localIndex, () => { return start; });
+                // The lambda captures start, so no new start calculation is made.
+                TreeOccurrenceInfo info = GetOccurrenceCore(index, () => { return start; });
                 result.Add(info);
                 index++;
             }

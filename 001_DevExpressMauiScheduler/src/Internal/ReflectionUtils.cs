@@ -214,7 +214,7 @@ namespace DevExpress.Maui.Scheduler.Internal {
 			this.PropertyType = propertyDescriptor != null ? propertyDescriptor.PropertyType : objectType.GetProperty(propertyName, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).PropertyType;
 			// The converter comes only from a descriptor; on the reflection fallback it stays
 			// null, and ConvertValue then relies on Convert.ChangeType.
-			this.Converter = (propertyDescriptor as PropertyDescriptor)?.Converter;
+			this.Converter = propertyDescriptor?.Converter;
 		}
 		public PropertyInfoItem(System.ComponentModel.PropertyDescriptor customPropertyDescriptor) {
 			this.CustomPropertyDescriptor = customPropertyDescriptor;
@@ -295,7 +295,7 @@ namespace DevExpress.Maui.Scheduler.Internal {
 		}
 		Func<object, object> CompileGetter() {
 			var instance = Expression.Parameter(typeof(object), "p");
-			var lambda = Expression.Lambda<Func<object, object>>(
+			return Expression.Lambda<Func<object, object>>(
 				Expression.Convert(
 					Expression.Property(
 						Expression.Convert(instance, this.ComponentType),
@@ -303,7 +303,6 @@ namespace DevExpress.Maui.Scheduler.Internal {
 					), typeof(object)
 				), instance
 			).Compile();
-			return lambda;
 		}
 		Action<object, object> CompileSetter() {
 			var instance = Expression.Parameter(typeof(object), "instance");
@@ -344,7 +343,7 @@ namespace DevExpress.Maui.Scheduler.Internal {
 				// Each segment is looked up on the runtime object reached so far, so that
 				// instance's descriptors, custom ones included, are used. An unknown segment
 				// empties the chain, and after that reads yield null and writes do nothing.
-				PropertyDescriptor propertyDescriptor = TypeDescriptor.GetProperties(currentPropertyContainer)[parts[i]] as PropertyDescriptor;
+				PropertyDescriptor propertyDescriptor = TypeDescriptor.GetProperties(currentPropertyContainer)[parts[i]];
 				if(propertyDescriptor == null) {
 					propertyChain.Clear();
 					return;

@@ -291,8 +291,7 @@ namespace DevExpress.Maui.Scheduler.Internal {
             if (!tzi.IsInvalidTime(start))
                 return start;
             TimeSpan delta = ObtainDaylightDelta(start, tzi);
-            start = start.Add(delta);
-            return start;
+            return start.Add(delta);
         }
 
         /// <summary>
@@ -306,8 +305,7 @@ namespace DevExpress.Maui.Scheduler.Internal {
             TimeSpan delta = ObtainDaylightDelta(start, tzi);
             if (!skipToFutureTime)
                 delta = delta.Negate();
-            start = start.Add(delta);
-            return start;
+            return start.Add(delta);
         }
 
         /// <summary>
