@@ -66,11 +66,11 @@ public class SchedulerGestureHandler : Java.Lang.Object, GestureDetector.IOnDoub
             // A null view is passed to the native constructor as a null reference. Whether that is
             // accepted is up to the native side.
             parameters[0] = new JniArgumentValue(view == null ? IntPtr.Zero : view.Handle);
-            JniObjectReference val = _members.InstanceMethods.StartCreateInstance("(Lcom/devexpress/scheduler/views/ViewBase;)V", GetType(), parameters);
+            JniObjectReference __r = _members.InstanceMethods.StartCreateInstance("(Lcom/devexpress/scheduler/views/ViewBase;)V", GetType(), parameters);
             // The handle is bound before FinishCreateInstance, so any native callback into managed
             // overrides during construction resolves to this object. The local reference is
             // transferred and must not be freed again.
-            SetHandle(val.Handle, JniHandleOwnership.TransferLocalRef);
+            SetHandle(__r.Handle, JniHandleOwnership.TransferLocalRef);
             _members.InstanceMethods.FinishCreateInstance("(Lcom/devexpress/scheduler/views/ViewBase;)V", this, parameters);
         }
         finally
@@ -138,9 +138,9 @@ public class SchedulerGestureHandler : Java.Lang.Object, GestureDetector.IOnDoub
     /// </summary>
     private static bool n_OnDoubleTap_Landroid_view_MotionEvent_(IntPtr jnienv, IntPtr native__this, IntPtr native_e)
     {
-        SchedulerGestureHandler @object = GetObject<SchedulerGestureHandler>(jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-        MotionEvent object2 = GetObject<MotionEvent>(native_e, JniHandleOwnership.DoNotTransfer);
-        return @object.OnDoubleTap(object2);
+        SchedulerGestureHandler __this = GetObject<SchedulerGestureHandler>(jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+        MotionEvent e = GetObject<MotionEvent>(native_e, JniHandleOwnership.DoNotTransfer);
+        return __this.OnDoubleTap(e);
     }
 
     /// <summary>
@@ -179,9 +179,9 @@ public class SchedulerGestureHandler : Java.Lang.Object, GestureDetector.IOnDoub
 
     private static bool n_OnDoubleTapEvent_Landroid_view_MotionEvent_(IntPtr jnienv, IntPtr native__this, IntPtr native_e)
     {
-        SchedulerGestureHandler @object = GetObject<SchedulerGestureHandler>(jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-        MotionEvent object2 = GetObject<MotionEvent>(native_e, JniHandleOwnership.DoNotTransfer);
-        return @object.OnDoubleTapEvent(object2);
+        SchedulerGestureHandler __this = GetObject<SchedulerGestureHandler>(jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+        MotionEvent e = GetObject<MotionEvent>(native_e, JniHandleOwnership.DoNotTransfer);
+        return __this.OnDoubleTapEvent(e);
     }
 
     [Register("onDoubleTapEvent", "(Landroid/view/MotionEvent;)Z", "GetOnDoubleTapEvent_Landroid_view_MotionEvent_Handler")]
@@ -213,9 +213,9 @@ public class SchedulerGestureHandler : Java.Lang.Object, GestureDetector.IOnDoub
 
     private static bool n_OnDown_Landroid_view_MotionEvent_(IntPtr jnienv, IntPtr native__this, IntPtr native_e)
     {
-        SchedulerGestureHandler @object = GetObject<SchedulerGestureHandler>(jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-        MotionEvent object2 = GetObject<MotionEvent>(native_e, JniHandleOwnership.DoNotTransfer);
-        return @object.OnDown(object2);
+        SchedulerGestureHandler __this = GetObject<SchedulerGestureHandler>(jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+        MotionEvent e = GetObject<MotionEvent>(native_e, JniHandleOwnership.DoNotTransfer);
+        return __this.OnDown(e);
     }
 
     [Register("onDown", "(Landroid/view/MotionEvent;)Z", "GetOnDown_Landroid_view_MotionEvent_Handler")]
@@ -251,10 +251,10 @@ public class SchedulerGestureHandler : Java.Lang.Object, GestureDetector.IOnDoub
     /// </summary>
     private static bool n_OnFling_Landroid_view_MotionEvent_Landroid_view_MotionEvent_FF(IntPtr jnienv, IntPtr native__this, IntPtr native_e1, IntPtr native_e2, float velocityX, float velocityY)
     {
-        SchedulerGestureHandler @object = GetObject<SchedulerGestureHandler>(jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-        MotionEvent object2 = GetObject<MotionEvent>(native_e1, JniHandleOwnership.DoNotTransfer);
-        MotionEvent object3 = GetObject<MotionEvent>(native_e2, JniHandleOwnership.DoNotTransfer);
-        return @object.OnFling(object2, object3, velocityX, velocityY);
+        SchedulerGestureHandler __this = GetObject<SchedulerGestureHandler>(jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+        MotionEvent e1 = GetObject<MotionEvent>(native_e1, JniHandleOwnership.DoNotTransfer);
+        MotionEvent e2 = GetObject<MotionEvent>(native_e2, JniHandleOwnership.DoNotTransfer);
+        return __this.OnFling(e1, e2, velocityX, velocityY);
     }
 
     /// <summary>
@@ -297,9 +297,9 @@ public class SchedulerGestureHandler : Java.Lang.Object, GestureDetector.IOnDoub
 
     private static void n_OnLongPress_Landroid_view_MotionEvent_(IntPtr jnienv, IntPtr native__this, IntPtr native_e)
     {
-        SchedulerGestureHandler @object = GetObject<SchedulerGestureHandler>(jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-        MotionEvent object2 = GetObject<MotionEvent>(native_e, JniHandleOwnership.DoNotTransfer);
-        @object.OnLongPress(object2);
+        SchedulerGestureHandler __this = GetObject<SchedulerGestureHandler>(jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+        MotionEvent e = GetObject<MotionEvent>(native_e, JniHandleOwnership.DoNotTransfer);
+        __this.OnLongPress(e);
     }
 
     /// <summary>
@@ -334,10 +334,10 @@ public class SchedulerGestureHandler : Java.Lang.Object, GestureDetector.IOnDoub
 
     private static bool n_OnScroll_Landroid_view_MotionEvent_Landroid_view_MotionEvent_FF(IntPtr jnienv, IntPtr native__this, IntPtr native_e1, IntPtr native_e2, float distanceX, float distanceY)
     {
-        SchedulerGestureHandler @object = GetObject<SchedulerGestureHandler>(jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-        MotionEvent object2 = GetObject<MotionEvent>(native_e1, JniHandleOwnership.DoNotTransfer);
-        MotionEvent object3 = GetObject<MotionEvent>(native_e2, JniHandleOwnership.DoNotTransfer);
-        return @object.OnScroll(object2, object3, distanceX, distanceY);
+        SchedulerGestureHandler __this = GetObject<SchedulerGestureHandler>(jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+        MotionEvent e1 = GetObject<MotionEvent>(native_e1, JniHandleOwnership.DoNotTransfer);
+        MotionEvent e2 = GetObject<MotionEvent>(native_e2, JniHandleOwnership.DoNotTransfer);
+        return __this.OnScroll(e1, e2, distanceX, distanceY);
     }
 
     /// <summary>
@@ -379,9 +379,9 @@ public class SchedulerGestureHandler : Java.Lang.Object, GestureDetector.IOnDoub
 
     private static void n_OnShowPress_Landroid_view_MotionEvent_(IntPtr jnienv, IntPtr native__this, IntPtr native_e)
     {
-        SchedulerGestureHandler @object = GetObject<SchedulerGestureHandler>(jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-        MotionEvent object2 = GetObject<MotionEvent>(native_e, JniHandleOwnership.DoNotTransfer);
-        @object.OnShowPress(object2);
+        SchedulerGestureHandler __this = GetObject<SchedulerGestureHandler>(jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+        MotionEvent e = GetObject<MotionEvent>(native_e, JniHandleOwnership.DoNotTransfer);
+        __this.OnShowPress(e);
     }
 
     [Register("onShowPress", "(Landroid/view/MotionEvent;)V", "GetOnShowPress_Landroid_view_MotionEvent_Handler")]
@@ -413,9 +413,9 @@ public class SchedulerGestureHandler : Java.Lang.Object, GestureDetector.IOnDoub
 
     private static bool n_OnSingleTapConfirmed_Landroid_view_MotionEvent_(IntPtr jnienv, IntPtr native__this, IntPtr native_e)
     {
-        SchedulerGestureHandler @object = GetObject<SchedulerGestureHandler>(jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-        MotionEvent object2 = GetObject<MotionEvent>(native_e, JniHandleOwnership.DoNotTransfer);
-        return @object.OnSingleTapConfirmed(object2);
+        SchedulerGestureHandler __this = GetObject<SchedulerGestureHandler>(jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+        MotionEvent e = GetObject<MotionEvent>(native_e, JniHandleOwnership.DoNotTransfer);
+        return __this.OnSingleTapConfirmed(e);
     }
 
     /// <summary>
@@ -451,9 +451,9 @@ public class SchedulerGestureHandler : Java.Lang.Object, GestureDetector.IOnDoub
 
     private static bool n_OnSingleTapUp_Landroid_view_MotionEvent_(IntPtr jnienv, IntPtr native__this, IntPtr native_e)
     {
-        SchedulerGestureHandler @object = GetObject<SchedulerGestureHandler>(jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-        MotionEvent object2 = GetObject<MotionEvent>(native_e, JniHandleOwnership.DoNotTransfer);
-        return @object.OnSingleTapUp(object2);
+        SchedulerGestureHandler __this = GetObject<SchedulerGestureHandler>(jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+        MotionEvent e = GetObject<MotionEvent>(native_e, JniHandleOwnership.DoNotTransfer);
+        return __this.OnSingleTapUp(e);
     }
 
     /// <summary>
@@ -489,9 +489,9 @@ public class SchedulerGestureHandler : Java.Lang.Object, GestureDetector.IOnDoub
 
     private static void n_ProcessTouchEvent_Landroid_view_MotionEvent_(IntPtr jnienv, IntPtr native__this, IntPtr native_e)
     {
-        SchedulerGestureHandler @object = GetObject<SchedulerGestureHandler>(jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-        MotionEvent object2 = GetObject<MotionEvent>(native_e, JniHandleOwnership.DoNotTransfer);
-        @object.ProcessTouchEvent(object2);
+        SchedulerGestureHandler __this = GetObject<SchedulerGestureHandler>(jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+        MotionEvent e = GetObject<MotionEvent>(native_e, JniHandleOwnership.DoNotTransfer);
+        __this.ProcessTouchEvent(e);
     }
 
     /// <summary>
