@@ -19,10 +19,8 @@ namespace DevExpress.Maui.TreeView {
         {
             get
             {
-                // The cast through object lets the base controller type be converted without a
-                // compile-time conversion between the two types. It throws if the controller is
-                // some other type.
-                return (TreeListDataController)(object)base.Controller;
+                // The cast throws if the controller is some other type.
+                return (TreeListDataController)base.Controller;
             }
         }
 
@@ -95,15 +93,15 @@ namespace DevExpress.Maui.TreeView {
         #region ITreeListNodeCollection Members
 
         /// <summary>
-        /// Each interface member forwards to the typed member. The node is cast the same way and
-        /// throws if it is not a TreeNode.
+        /// Each interface member forwards to the typed member. The node cast throws if it is not a
+        /// TreeNode.
         /// </summary>
         void ITreeListNodeCollection.Add(TreeListNodeBase node) {
-            Add((TreeNode)(object)node);
+            Add((TreeNode)node);
         }
 
         void ITreeListNodeCollection.AddInternal(TreeListNodeBase node) {
-            AddInternal((TreeNode)(object)node);
+            AddInternal((TreeNode)node);
         }
 
         void ITreeListNodeCollection.Clear() {
@@ -111,23 +109,23 @@ namespace DevExpress.Maui.TreeView {
         }
 
         int ITreeListNodeCollection.IndexOf(TreeListNodeBase node) {
-            return IndexOf((TreeNode)(object)node);
+            return IndexOf((TreeNode)node);
         }
 
         void ITreeListNodeCollection.Insert(int index, TreeListNodeBase node) {
-            Insert(index, (TreeNode)(object)node);
+            Insert(index, (TreeNode)node);
         }
 
         void ITreeListNodeCollection.Remove(TreeListNodeBase node) {
-            Remove((TreeNode)(object)node);
+            Remove((TreeNode)node);
         }
 
         void ITreeListNodeCollection.RemoveInternal(TreeListNodeBase node) {
-            RemoveInternal((TreeNode)(object)node);
+            RemoveInternal((TreeNode)node);
         }
 
         void ITreeListNodeCollection.SortNodes(IComparer<TreeListNodeBase> comparer) {
-            SortNodes((IComparer<TreeNode>)comparer);
+            SortNodes(comparer);
         }
 
         TreeListNodeBase ITreeListNodeCollection.this[int index] {
@@ -143,7 +141,7 @@ namespace DevExpress.Maui.TreeView {
         }
 
         void ITreeListNodeCollection.OnNodeIdChanged(TreeListNodeBase node, int oldId, int newId) {
-            OnNodeIdChanged((TreeNode)(object)node, oldId, newId);
+            OnNodeIdChanged((TreeNode)node, oldId, newId);
         }
 
         void ITreeListNodeCollection.UpdateIndices() {

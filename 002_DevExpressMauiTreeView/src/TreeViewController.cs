@@ -95,7 +95,7 @@ namespace DevExpress.Maui.TreeView.Internal {
 		IEnumerable<DevExpress.Data.TreeList.TreeListNodeBase> GetSelectedNodes();
 		IEnumerable<TreeNode> GetSelectedNodesCore();
 		void SetSelected(TreeNode node, bool isSelected, object selectedObject);
-		void SetSelected(TreeNode node, bool v);
+		void SetSelected(TreeNode node, bool isSelected);
 	}
 
 	/// <summary>

@@ -207,16 +207,16 @@ namespace DevExpress.Maui.TreeView.Internal {
         /// whether the toggle proceeds.
         /// </summary>
         protected override bool OnNodeExpandingOrCollapsing(TreeListNodeBase node) {
-            bool args = true;
+            bool allowToggle = true;
             TreeNode n = (TreeNode)node;
             if(n.IsExpanded) {
-                args = DataProvider.View.RaiseNodeCollapsing(n);
+                allowToggle = DataProvider.View.RaiseNodeCollapsing(n);
             } else {
-                args = DataProvider.View.RaiseNodeExpanding(n);
+                allowToggle = DataProvider.View.RaiseNodeExpanding(n);
             }
-            if(args)
+            if(allowToggle)
                 DataHelper.NodeExpandingCollapsing(n);
-            return args;
+            return allowToggle;
         }
         protected override void OnNodeExpandedOrCollapsed(TreeListNodeBase node) {
             TreeNode n = (TreeNode)node;
@@ -228,7 +228,7 @@ namespace DevExpress.Maui.TreeView.Internal {
         }
         public override void DoFilterNodes(TreeListNodeBase parentNode) {
             base.DoFilterNodes(parentNode);
-            bool sel = false;
+            bool anyDeselected = false;
             Selection.BeginSelection();
             try {
                 // Any selected node that the filter just hid is deselected. The batch is committed
@@ -237,11 +237,11 @@ namespace DevExpress.Maui.TreeView.Internal {
                 foreach(TreeNode node in Selection.GetSelectedNodesCore()) {
                     if(!node.IsVisible) {
                         Selection.SetSelected(node, false);
-                        sel = true;
+                        anyDeselected = true;
                     }
                 }
             } finally {
-                if(sel) {
+                if(anyDeselected) {
                     Selection.EndSelection();
                 } else {
                     Selection.CancelSelection();

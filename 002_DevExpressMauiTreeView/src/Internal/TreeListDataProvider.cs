@@ -287,11 +287,11 @@ namespace DevExpress.Maui.TreeView.Internal {
             }
             // A per-item descriptor is preferred where one exists, so the converter sees that
             // item's actual property type rather than the column's shared one.
-            Type GetTargetType(TreeNode by, DataColumnInfo columnInfo) {
+            Type GetTargetType(TreeNode targetNode, DataColumnInfo columnInfo) {
                 PropertyDescriptor pd = columnInfo.PropertyDescriptor;
                 var upd = pd as UnitypeDataPropertyDescriptor;
-                if (upd != null && by.Item != null) {
-                    var perItemPD = upd.GetPropertyDescriptor(by.Item);
+                if (upd != null && targetNode.Item != null) {
+                    var perItemPD = upd.GetPropertyDescriptor(targetNode.Item);
                     if (perItemPD != null)
                         pd = perItemPD;
                 }
@@ -308,8 +308,8 @@ namespace DevExpress.Maui.TreeView.Internal {
         internal bool? GetObjectIsChecked(TreeNode node, bool useCheckedItems = true) {
             var resultState = node?.IsChecked;
             bool isSelectedByCheckboxControl = CheckedItemsConnector.IsSelected(node.SelectionObject);
-            var isChecked = GetObjectIsChecked(node, out bool? checkState);
-            if (!isChecked)
+            var hasFieldValue = GetObjectIsChecked(node, out bool? checkState);
+            if (!hasFieldValue)
                 return isSelectedByCheckboxControl ? (bool?)true : resultState;
 
             // When the data says checked but CheckedItems lacks the item, the item is added to

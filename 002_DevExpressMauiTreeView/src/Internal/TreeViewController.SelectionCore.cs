@@ -64,7 +64,7 @@ namespace DevExpress.Maui.TreeView.Internal {
 		void ITreeListSelectionController.SetSelected(TreeNode node, bool isSelected, object selectedObject) {
 		}
 
-		void ITreeListSelectionController.SetSelected(TreeNode node, bool v) {
+		void ITreeListSelectionController.SetSelected(TreeNode node, bool isSelected) {
 		}
 	}
 }
