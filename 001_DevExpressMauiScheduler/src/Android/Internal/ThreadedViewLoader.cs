@@ -78,13 +78,13 @@ namespace DevExpress.Maui.Scheduler.Android.Internal
                 // finished, since a stopped thread cannot restart.
                 lock (signal)
                 {
+                    // A worker that has left the map but not yet stopped is replaced by a fresh,
+                    // unstarted one, and the generator goes back into the map.
                     if (isExiting)
                     {
                         isExiting = false;
                         viewLoader.generators.TryAdd(ownerPanel, this);
                         thread = new Thread(ProcessQueue);
-                        thread.Start();
-                        return;
                     }
                     switch (thread.ThreadState)
                     {
