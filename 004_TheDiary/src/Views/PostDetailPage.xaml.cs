@@ -253,10 +253,13 @@ namespace TheDiary.Views
                         // while the remaining images still load.
                         try
                         {
-                            var imageStream = await _apiService.GetMediaAsync(mediaItem.Url);
-                            var mediaBytes = await ReadStreamBytesAsync(imageStream);
-                            var imageSource = ImageSource.FromStream(() => new MemoryStream(mediaBytes));
-                            MediaSources.Add(imageSource);
+                            var mediaBytes = await _apiService.GetMediaAsByteArrayAsync(mediaItem.Url);
+                            // A failed download gives no bytes and no image.
+                            if (mediaBytes != null)
+                            {
+                                var imageSource = ImageSource.FromStream(() => new MemoryStream(mediaBytes));
+                                MediaSources.Add(imageSource);
+                            }
                         }
                         catch (Exception ex)
                         {
@@ -319,11 +322,10 @@ namespace TheDiary.Views
             {
                 try
                 {
-                    var imageStream = await _apiService.GetMediaAsync(comment.ProfilePictureUrl);
-                    // A null or empty stream is ignored, leaving the node without a picture.
-                    if (imageStream != null && imageStream.Length > 0)
+                    var pictureBytes = await _apiService.GetMediaAsByteArrayAsync(comment.ProfilePictureUrl);
+                    // A null or empty download is ignored, leaving the node without a picture.
+                    if (pictureBytes != null && pictureBytes.Length > 0)
                     {
-                        var pictureBytes = await ReadStreamBytesAsync(imageStream);
                         comment.CommenterProfilePictureSource = ImageSource.FromStream(() => new MemoryStream(pictureBytes));
                     }
                 }
@@ -337,13 +339,6 @@ namespace TheDiary.Views
             {
                 await LoadCommenterImageRecursive(reply);
             }
-        }
-
-        private static async Task<byte[]> ReadStreamBytesAsync(Stream stream)
-        {
-            using var buffer = new MemoryStream();
-            await stream.CopyToAsync(buffer);
-            return buffer.ToArray();
         }
 
         private async Task ToggleLikeAsync()
