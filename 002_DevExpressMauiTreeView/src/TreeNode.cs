@@ -232,13 +232,13 @@ namespace DevExpress.Maui.TreeView {
 			return HasChildren && Nodes.GetFirstVisible() != null;
 		}
 		/// <summary>
-		/// An explicit expand-button setting of either true or false makes the node togglable; only
-		/// an unset value falls back to checking for children.
+		/// An explicit expand-button setting decides whether the node is togglable; only an unset
+		/// value falls back to checking for children.
 		/// </summary>
 		bool GetIsTogglable(bool checkHasVisibleChildren = true) {
 			if(!isExpandButtonVisible.HasValue)
 				return checkHasVisibleChildren ? HasVisibleChildren : HasChildren;
-			return true;
+			return isExpandButtonVisible.Value;
 		}
 		void OnSetExpanded(bool expanded) {
 			var fieldName = ExpandStateFieldName;

@@ -122,6 +122,14 @@ namespace TreeView.Tests {
 			Assert.Equal("A,B", T.Rows(tree));
 		}
 		[Fact]
+		public void NodeWithHiddenExpandButtonIsNotExpandedByTap() {
+			var tree = T.Tree(T.Nested());
+			tree.ExpandActionTarget = TreeNodeExpandActionTarget.Node;
+			T.Node(tree, "A").IsExpandButtonVisible = false;
+			tree.OnNodeTap(T.Node(tree, "A"));
+			Assert.Equal("A,B", T.Rows(tree));
+		}
+		[Fact]
 		public void ExpandingCanBeCancelledAndEventsReportTheNode() {
 			var tree = T.Tree(T.Nested());
 			var log = new List<string>();
