@@ -37,4 +37,16 @@ public class AgendaViewTests {
         Assert.True(shown.Wait(TimeSpan.FromSeconds(20)));
         Assert.Equal(Monday.AddDays(30), shown.Result.ActualVisibleInterval.End);
     }
+
+    // Days loaded before the listed ones are put in front of them.
+    [Fact]
+    public void EarlierDaysAreListedBeforeTheLoadedOnes() {
+        var storage = Storage(Apt("Standup", Monday.AddHours(9), 0.5), Apt("Review", Monday.AddDays(2).AddHours(10), 1));
+        var agenda = new AgendaView { DataStorage = storage, MinDate = Monday.AddDays(1), MaxDate = Monday.AddDays(4), Start = Monday.AddDays(1), ShowEmptyDays = false };
+        _ = new ContentPage { Content = agenda };
+        MauiHost.MainLoop.Current.RunUntilIdle();
+
+        Assert.Equal(1, agenda.ViewInfo.Calculate(new DateTimeRange(Monday, Monday.AddDays(4))));
+        Assert.Equal("Standup|Review", string.Join("|", agenda.ViewInfo.AppointmentViewModels.Select(x => ((AgendaAppointmentViewModel)x).Appointment.Subject)));
+    }
 }

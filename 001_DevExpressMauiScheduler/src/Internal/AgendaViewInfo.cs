@@ -123,6 +123,8 @@ namespace DevExpress.Maui.Scheduler.Internal {
                 }
             }
             int res = 0;
+            // Backward days go in front of the loaded ones; the others follow them.
+            int insertIndex = direction == LoadAppointmentDirection.Backward ? 0 : AppointmentViewModels.Count;
             // Days are walked from the start date at midnight, so a range beginning mid-day still
             // covers that whole first day.
             for(DateTime start = newVisibleInterval.Start.Date; start < newVisibleInterval.End; start = start.AddDays(1)) {
@@ -137,7 +139,7 @@ namespace DevExpress.Maui.Scheduler.Internal {
                 if(containter.Count <= 0 && Properties.ShowEmptyDays) {
                     EmptyAppointmentViewModel emptyItem = new EmptyAppointmentViewModel(dayInterval);
                     Containers[dayInterval].Add(emptyItem);
-                    AppointmentViewModels.Add(emptyItem);
+                    AppointmentViewModels.Insert(insertIndex++, emptyItem);
                     res++;
                     continue;
                 }
@@ -153,18 +155,18 @@ namespace DevExpress.Maui.Scheduler.Internal {
                 int itemIndex = 0;
                 AgendaAppointmentViewModel item = (AgendaAppointmentViewModel)containter[itemIndex];
                 item.Position = containter.Count == 1 ? AgendaAppointmentPosition.Single : AgendaAppointmentPosition.First;
-                AddViewModel(item);
+                AddViewModel(item, insertIndex++);
                 itemIndex = 1;
                 while(itemIndex < containter.Count - 1) {
                     item = (AgendaAppointmentViewModel)containter[itemIndex];
                     item.Position = AgendaAppointmentPosition.Middle;
-                    AddViewModel(item);
+                    AddViewModel(item, insertIndex++);
                     itemIndex++;
                 }
                 if(containter.Count > 1) {
                     item = (AgendaAppointmentViewModel)containter[containter.Count - 1];
                     item.Position = AgendaAppointmentPosition.Last;
-                    AddViewModel(item);
+                    AddViewModel(item, insertIndex++);
                 }
             }
             return res;
@@ -194,9 +196,9 @@ namespace DevExpress.Maui.Scheduler.Internal {
         /// Appearance is applied before the item joins the observable list, so it is styled when
         /// the list announces it.
         /// </summary>
-        void AddViewModel(AgendaAppointmentViewModel item) {
+        void AddViewModel(AgendaAppointmentViewModel item, int index) {
             Properties.ApplyAppointmentAppearance(item);
-            AppointmentViewModels.Add(item);
+            AppointmentViewModels.Insert(index, item);
         }
     }
 
